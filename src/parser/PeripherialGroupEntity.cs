@@ -1,0 +1,43 @@
+using System.Runtime.InteropServices;
+
+namespace parser
+{
+    /// <summary>
+    /// Records which group a component belongs to; ChildStatus starts false because the constructor
+    /// leaves it unset.
+    /// </summary>
+    class PeripherialGroupEntity
+    {
+        private string componentName;
+        private string groupName;
+        private bool childStatus;
+
+        public PeripherialGroupEntity(string componentName, string groupName)
+        {
+            this.componentName = componentName;
+            this.groupName = groupName;
+        }
+
+        public string ComponentName
+        {
+            get { return componentName; }
+            set { componentName = value; }
+        }
+
+        public string GroupName
+        {
+            get { return groupName; }
+            set { groupName = value; }
+        }
+
+        public bool ChildStatus
+        {
+            // The attributes marshal the flag as a one-byte value when this property crosses into
+            // unmanaged code.
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return childStatus; }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set { childStatus = value; }
+        }
+    }
+}
