@@ -4,9 +4,9 @@ namespace parser
 {
     /// <summary>
     /// Holds a ready-made message pointing at the tag, line and character where interpreting XML
-    /// content failed; it does not derive from Exception, so it cannot be thrown as one.
+    /// content failed; it is thrown by InterpretXMLContent and caught by CompileBuildCreatePerfile.
     /// </summary>
-    class InterpretXMLContentException
+    class InterpretXMLContentException : Exception
     {
         private string message;
 
@@ -24,15 +24,11 @@ namespace parser
             message = message + "): ";
             message = message + _message;
         }
-        public string Message
+        public override string Message
         {
             get
             {
                 return message;
-            }
-            set
-            {
-                message = value;
             }
         }
     }
@@ -41,7 +37,7 @@ namespace parser
     /// Builds the same location-prefixed text as the other message classes, but its field is
     /// public, so callers can change it without going through Message.
     /// </summary>
-    class BuildException
+    class BuildException : Exception
     {
         public string message;
 
@@ -56,15 +52,11 @@ namespace parser
             message = message + "): ";
             message = message + _message;
         }
-        public string Message
+        public override string Message
         {
             get
             {
                 return message;
-            }
-            set
-            {
-                message = value;
             }
         }
     }
@@ -73,7 +65,7 @@ namespace parser
     /// Carries a location-prefixed message for failures while compiling; the text layout is
     /// identical to the other message classes.
     /// </summary>
-    class CompileException
+    class CompileException : Exception
     {
         private string message;
 
@@ -88,15 +80,11 @@ namespace parser
             message = message + "): ";
             message = message + _message;
         }
-        public string Message
+        public override string Message
         {
             get
             {
                 return message;
-            }
-            set
-            {
-                message = value;
             }
         }
     }
@@ -105,7 +93,7 @@ namespace parser
     /// Carries a location-prefixed message for failures tied to register dependencies across memory
     /// maps.
     /// </summary>
-    class CompileRegistersDependencyInMemoryMapsException
+    class CompileRegistersDependencyInMemoryMapsException : Exception
     {
         private string message;
 
@@ -120,15 +108,11 @@ namespace parser
             message = message + "): ";
             message = message + _message;
         }
-        public string Message
+        public override string Message
         {
             get
             {
                 return message;
-            }
-            set
-            {
-                message = value;
             }
         }
     }

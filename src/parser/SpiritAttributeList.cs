@@ -4,15 +4,16 @@ using System.Runtime.InteropServices;
 namespace parser {
     /// <summary>
     /// Doubly linked list; element_count must always equal the number of nodes between first and
-    /// last. Every change resets the access cursor to the head.
+    /// last. Every change resets the access cursor to the head. The parser's lists are this list
+    /// over their own element types (see the names at the end of this file).
     /// </summary>
-    internal class AttributeList : IDisposable {
+    internal class SpiritAttributeList<T> : IDisposable {
         public class LIST_NODE : IDisposable {
             public LIST_NODE next;
             public LIST_NODE previous;
-            public SpiritAttribute element;
+            public T element;
 
-            public LIST_NODE(SpiritAttribute para_element) {
+            public LIST_NODE(T para_element) {
                 next = null;
                 previous = null;
                 element = para_element;
@@ -24,7 +25,7 @@ namespace parser {
             /// </summary>
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
                 if (disposing) {
-                    IDisposable disposableElement = element;
+                    IDisposable disposableElement = element as IDisposable;
                     if (disposableElement != null) {
                         disposableElement.Dispose();
                     }
@@ -47,7 +48,7 @@ namespace parser {
 
         public LIST_NODE last;
 
-        public AttributeList() {
+        public SpiritAttributeList() {
             element_count = 0;
             first = null;
             last = null;
@@ -89,7 +90,7 @@ namespace parser {
             }
         }
 
-        public void ElementAdd(SpiritAttribute element) {
+        public void ElementAdd(T element) {
             LIST_NODE node = new LIST_NODE(element);
             element_count++;
             // A null first means the list is empty, so the new node becomes both ends.
@@ -163,6 +164,25 @@ namespace parser {
             return 1;
         }
 
+        /// <summary>
+        /// Returns the element at idx, or the default value when idx is outside the list. Like
+        /// LIST.Element, it walks from the last index read and leaves the cursor there.
+        /// </summary>
+        public T Element(int idx) {
+            if (idx < 0 || idx >= element_count) {
+                return default(T);
+            }
+            while (last_accessed_node < idx) {
+                last_accessed_node_pointer = last_accessed_node_pointer.next;
+                last_accessed_node++;
+            }
+            while (last_accessed_node > idx) {
+                last_accessed_node_pointer = last_accessed_node_pointer.previous;
+                last_accessed_node--;
+            }
+            return last_accessed_node_pointer.element;
+        }
+
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             if (disposing) {
                 RemoveAllElements();
@@ -174,4 +194,19 @@ namespace parser {
             GC.SuppressFinalize(this);
         }
     }
+
+    internal class SpiritAttributeList : SpiritAttributeList<SpiritAttribute> { }
+    internal class XmlContentList : SpiritAttributeList<XMLElement> { }
+    internal class SpiritMemoryMapList : SpiritAttributeList<SpiritMemoryMap> { }
+    internal class SpiritAddressBlockList : SpiritAttributeList<SpiritAddressBlock> { }
+    internal class SpiritMemoryRemapList : SpiritAttributeList<SpiritMemoryRemap> { }
+    internal class SpiritRegisterList : SpiritAttributeList<SpiritRegister> { }
+    internal class SpiritFieldList : SpiritAttributeList<SpiritField> { }
+    internal class SpiritValueList : SpiritAttributeList<SpiritValues> { }
+    internal class SpiritDependiencesList : SpiritAttributeList<SpiritDependency> { }
+    /// <summary>The raw spirit:dim texts of a register.</summary>
+    internal class SpiritRegDimList : SpiritAttributeList<string> { }
+    /// <summary>The compiled dims of a register, outermost first.</summary>
+    internal class SpiritRegisterDimList : SpiritAttributeList<uint> { }
+    internal class RegisterMatchList : SpiritAttributeList<RegisterMatch> { }
 }
