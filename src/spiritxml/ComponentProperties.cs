@@ -348,7 +348,7 @@ namespace spiritxml {
 			// ComponentFileBrowseDialog
 			// 
 			this.ComponentFileBrowseDialog.DefaultExt = "xml";
-			this.ComponentFileBrowseDialog.Filter = "Spirit XML files|^.xml";
+			this.ComponentFileBrowseDialog.Filter = "Spirit XML files|*.xml";
 			// 
 			// bitfield1dec
 			// 
@@ -1074,6 +1074,17 @@ namespace spiritxml {
 		private void ExcludeCheckBox_Enter(object sender, System.EventArgs e)
 		{
 			HelpBox.Text = "Setting this option causes component to be skipped when generating perfile.";
+		}
+
+		/// <summary>
+		/// Lets the user pick the component's SPIRIT XML file; OK puts its path into the field.
+		/// </summary>
+		private void ComponentFileBrowseButton_Click(object sender, System.EventArgs e)
+		{
+			if( ComponentFileBrowseDialog.ShowDialog() == DialogResult.OK )
+			{
+				ComponentFileName.Text = ComponentFileBrowseDialog.FileName;
+			}
 		}
 
 		private void ComponentName_Enter(object sender, System.EventArgs e)

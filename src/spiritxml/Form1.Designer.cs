@@ -19,6 +19,7 @@ namespace spiritxml
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.ComponentsTableContextMenu = new System.Windows.Forms.ContextMenu();
+            this.gridControl1 = new spiritxml.gridControl();
             this.ComponentsTableContextMenuMoveUp = new System.Windows.Forms.MenuItem();
             this.ComponentsTableContextMenuMoveDown = new System.Windows.Forms.MenuItem();
             this.menuItem3 = new System.Windows.Forms.MenuItem();
@@ -703,6 +704,7 @@ namespace spiritxml
             // 
             // tabPage2
             // 
+            this.tabPage2.Controls.Add(this.gridControl1);
             this.tabPage2.Controls.Add(this.DisplayPropertiesCheckBox);
             this.tabPage2.Controls.Add(this.AllComponentsPropertiesButton);
             this.tabPage2.Controls.Add(this.ComponentPropertiesButton);
@@ -717,6 +719,13 @@ namespace spiritxml
             this.tabPage2.Size = new System.Drawing.Size(624, 285);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "Components";
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.ContextMenu = this.ComponentsTableContextMenu;
+            this.gridControl1.Location = new System.Drawing.Point(8, 56);
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.TabIndex = 13;
             // 
             // DisplayPropertiesCheckBox
             // 

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.XPath;
+using parser;
 
 namespace spiritxml
 {
@@ -1758,6 +1759,34 @@ namespace spiritxml
 
     #region Delegates and Events
 
+    /// <summary>
+    /// The project exists before InitializeComponent, because the designer code fires change
+    /// handlers that read it. The new project is left clean.
+    /// </summary>
+    public Form1()
+    {
+      executable_path = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+      help_path = Path.Combine(executable_path, "converter_spiritxml.pdf");
+      project = new ProjectDefinition(executable_path);
+      validation_error = new parser.ValidationError();
+      SortignComponentName = true;
+      SortingIncrease = true;
+
+      InitializeComponent();
+      This = this;
+
+      SynchronizeProjectToTable(-1);
+      project.ProjectDirty = 0;
+      UpdateApplicationTitle();
+    }
+
+    [STAThread]
+    static void Main()
+    {
+      Application.EnableVisualStyles();
+      Application.Run(new Form1());
+    }
+
     #region BackgroundWorker
 
     /// <summary>
@@ -1911,12 +1940,16 @@ namespace spiritxml
     }
 
     /// <summary>
-    /// Also fires when the form sets Checked during synchronisation, which marks the project dirty.
+    /// Also fires when the form sets Checked during synchronisation; only a real change marks the
+    /// project dirty.
     /// </summary>
     private void AccessFromInternetRadioButton_CheckedChanged(object sender, EventArgs e)
     {
-      project.accessSchemaFromInternet = AccessFromInternetRadioButton.Checked ? 1 : 0;
-      project.ProjectDirty = 1;
+      if (project.accessSchemaFromInternet != (AccessFromInternetRadioButton.Checked ? 1 : 0))
+      {
+        project.accessSchemaFromInternet = AccessFromInternetRadioButton.Checked ? 1 : 0;
+        project.ProjectDirty = 1;
+      }
       UpdateApplicationTitle();
     }
 
@@ -2048,6 +2081,122 @@ namespace spiritxml
         SchemaLocalLocationsList.Items.Add((string)(project.schemaLocations[c] + " "));
       }
 
+    }
+
+    /// <summary>
+    /// Writes every project setting and each component's 24 strings, in order. On success the
+    /// project takes the file name and is clean.
+    /// </summary>
+    private void SaveProjectToFile(ProjectDefinition project, String fileName)
+    {
+      XmlWriterSettings settings = new XmlWriterSettings();
+      settings.Indent = true;
+      // Entitize keeps the header's CR LF line ends through a save and load.
+      settings.NewLineHandling = NewLineHandling.Entitize;
+      try
+      {
+        using (XmlWriter xw = XmlWriter.Create(fileName, settings))
+        {
+          xw.WriteStartElement("project");
+          xw.WriteElementString("projectName", project.projectName);
+          xw.WriteElementString("outputFile", project.outputFile);
+          xw.WriteElementString("validateXMLFiles", project.validateXMLFiles);
+          xw.WriteElementString("generateHeader", project.generateHeader);
+          xw.WriteElementString("generateFilesSummary", project.generateFilesSummary);
+          xw.WriteElementString("header", project.header);
+          xw.WriteElementString("propertiesWindow", project.propertiesWindow);
+          xw.WriteElementString("accessSchemaFromInternet", Convert.ToString(project.accessSchemaFromInternet));
+          xw.WriteStartElement("schemaLocations");
+          foreach (String location in project.schemaLocations)
+            xw.WriteElementString("location", location);
+          xw.WriteEndElement();
+          xw.WriteElementString("allowGeneratingPhFiles", Convert.ToString(project.allowGeneratingPhFiles));
+          xw.WriteElementString("setBaseAddressingInPhFile", Convert.ToString(project.setBaseAddressingInPhFile));
+          xw.WriteStartElement("components");
+          for (int c = 0; c < project.components.components_count; c++)
+          {
+            String[] values = { project.ComponentFileName(c), project.ComponentComponentName(c), project.ComponentBaseAddress(c), project.ComponentGroupPrefix(c), project.ComponentExcluded(c), project.ComponentTreeOpen(c), project.ComponentColumns(c), project.ComponentDecreaseColumns(c), project.ComponentLineLenght(c), project.ComponentBitfield1(c), project.ComponentBitfield2(c), project.ComponentBitfield3(c), project.ComponentBitfield4(c), project.ComponentBitfield5(c), project.ComponentArrayLimit(c), project.ComponentArrayLimitEnable(c), project.ComponentAllowByte(c), project.ComponentInsteadByte(c), project.ComponentAllowWord(c), project.ComponentInsteadWord(c), project.ComponentAllowTbyte(c), project.ComponentInsteadTbyte(c), project.ComponentAllowLong(c), project.ComponentInsteadLong(c) };
+            xw.WriteStartElement("component");
+            for (int v = 0; v < values.Length; v++)
+              xw.WriteElementString(ComponentFieldNames[v], values[v]);
+            xw.WriteEndElement();
+          }
+          xw.WriteEndElement();
+          xw.WriteEndElement();
+        }
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show(this, "Error while saving project file.\n" + ex.Message, "Save Project", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
+      project.projectFileName = fileName;
+      project.ProjectDirty = 0;
+      UpdateApplicationTitle();
+    }
+
+    /// <summary>
+    /// Element names of a component's 24 strings in the project file, in ComponentAdd order.
+    /// </summary>
+    private static readonly String[] ComponentFieldNames = { "fileName", "componentName", "baseAddress", "groupPrefix", "excluded", "treeOpen", "columns", "decreaseColumns", "lineLenght", "bitfield1", "bitfield2", "bitfield3", "bitfield4", "bitfield5", "arrayLimit", "arrayLimitEnable", "allowByte", "insteadByte", "allowWord", "insteadWord", "allowTbyte", "insteadTbyte", "allowLong", "insteadLong" };
+
+    /// <summary>
+    /// Reads a project file validated against ProjectFileDefinitionXSD. A file that cannot be read
+    /// or is not valid leaves the current project as it is.
+    /// </summary>
+    private void LoadProjectFromFile(ref ProjectDefinition project, String fileName)
+    {
+      XmlValidatingReader xvr = new XmlValidatingReader(new XmlTextReader(fileName));
+      XmlDocument doc = new XmlDocument();
+
+      validation_error = new parser.ValidationError();
+      xvr.ValidationType = ValidationType.Schema;
+      xvr.Schemas.Add(XmlSchema.Read(new StringReader(ProjectFileDefinitionXSD), null));
+      xvr.ValidationEventHandler += new ValidationEventHandler(ValidationHandler);
+
+      try
+      {
+        doc.Load(xvr);
+      }
+      catch (Exception ex)
+      {
+        LoadProjectError(xvr, ex.Message);
+        return;
+      }
+      if (validation_error.error != 0)
+      {
+        LoadProjectError(xvr, validation_error.message);
+        return;
+      }
+      xvr.Close();
+
+      XmlElement root = doc.DocumentElement;
+      ProjectDefinition loaded = new ProjectDefinition(null);
+      loaded.projectName = root["projectName"].InnerText;
+      loaded.outputFile = root["outputFile"].InnerText;
+      loaded.validateXMLFiles = root["validateXMLFiles"].InnerText;
+      loaded.generateHeader = root["generateHeader"].InnerText;
+      loaded.generateFilesSummary = root["generateFilesSummary"].InnerText;
+      loaded.header = root["header"].InnerText;
+      loaded.propertiesWindow = root["propertiesWindow"].InnerText;
+      loaded.accessSchemaFromInternet = Convert.ToInt32(root["accessSchemaFromInternet"].InnerText);
+      foreach (XmlNode location in root["schemaLocations"].ChildNodes)
+        loaded.schemaLocations.Add(location.InnerText);
+      loaded.allowGeneratingPhFiles = Convert.ToInt32(root["allowGeneratingPhFiles"].InnerText);
+      loaded.setBaseAddressingInPhFile = Convert.ToInt32(root["setBaseAddressingInPhFile"].InnerText);
+      foreach (XmlNode component in root["components"].ChildNodes)
+      {
+        String[] v = new String[ComponentFieldNames.Length];
+        for (int c = 0; c < v.Length; c++)
+          v[c] = component[ComponentFieldNames[c]].InnerText;
+        loaded.ComponentAdd(v[0], v[1], v[2], v[3], v[4], v[5], v[6], v[7], v[8], v[9], v[10], v[11], v[12], v[13], v[14], v[15], v[16], v[17], v[18], v[19], v[20], v[21], v[22], v[23]);
+      }
+      loaded.projectFileName = fileName;
+      loaded.ProjectDirty = 0;
+
+      ProjectDefinition.op_Assign(project, loaded);
+      loaded.Dispose();
     }
 
     /// <summary>
@@ -2419,6 +2568,14 @@ namespace spiritxml
     {
       StartStopProcessing();
 
+    }
+
+    private void OutputFileBrowseButton_Click(object sender, EventArgs e)
+    {
+      if (OutputFileDialog.ShowDialog() == DialogResult.OK)
+      {
+        OutputFileTextBox.Text = OutputFileDialog.FileName;
+      }
     }
 
     private void ProjectNameTextBox_TextChanged(object sender, EventArgs e)
@@ -3982,6 +4139,172 @@ namespace spiritxml
       AppStatusBar1.Text = "Perfile generating in progress...";
     }
 
+    /// <summary>
+    /// Starts a conversion run, or stops the one that is running. A run needs an output file and
+    /// at least one component that is not excluded; it writes X.per, X.men, X.p and the log X.log
+    /// beside the output file X.per.
+    /// </summary>
+    private void StartStopProcessing()
+    {
+      if (backgroundWorker != null && backgroundWorker.IsBusy)
+      {
+        backgroundWorker.CancelAsync();
+        UpdateUIForProcessingCancel();
+        return;
+      }
+
+      if (String.IsNullOrEmpty(project.outputFile))
+      {
+        MessageBox.Show(this, "Output file is not specified.", "Start processing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        return;
+      }
+      int included = 0;
+      for (int c = 0; c < project.components.components_count; c++)
+        if (String.Compare(project.ComponentExcluded(c), "Yes") != 0)
+          included++;
+      if (included == 0)
+      {
+        MessageBox.Show(this, "There is no component to process.", "Start processing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        return;
+      }
+
+      String stem = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(project.outputFile)), Path.GetFileNameWithoutExtension(project.outputFile));
+      m_outputFileName = project.outputFile;
+      m_outputMenuFileName = stem + ".men";
+      m_outputFileNameP = stem + ".p";
+      m_outputLogFileName = stem + ".log";
+      try
+      {
+        m_outputFile = new StreamWriter(m_outputFileName);
+        m_outputMenuFile = new StreamWriter(m_outputMenuFileName);
+        m_outputFileP = new StreamWriter(m_outputFileNameP);
+        m_outputLogFile = new StreamWriter(m_outputLogFileName);
+      }
+      catch (Exception ex)
+      {
+        foreach (StreamWriter sw in new StreamWriter[] { m_outputFile, m_outputMenuFile, m_outputFileP })
+          if (sw != null)
+            sw.Close();
+        MessageBox.Show(this, "Error opening output files.\n" + ex.Message, "Start processing", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
+      backgroundWorker = new BackgroundWorker();
+      backgroundWorker.WorkerReportsProgress = true;
+      backgroundWorker.WorkerSupportsCancellation = true;
+      backgroundWorker.DoWork += new DoWorkEventHandler(backgroundWorker_DoWork);
+      backgroundWorker.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker_ProgressChanged);
+      backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted);
+
+      UpdateUIForProcessing();
+      tabControl1.SelectedIndex = 2;
+      backgroundWorker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// The worker's job: the header, then each component that is not excluded, converted and
+    /// written out in project order. A failing component ends the run with an exception.
+    /// </summary>
+    private void ProcessingThread(BackgroundWorker worker, DoWorkEventArgs e)
+    {
+      ArrayList included = new ArrayList();
+      for (int c = 0; c < project.components.components_count; c++)
+        if (String.Compare(project.ComponentExcluded(c), "Yes") != 0)
+          included.Add(c);
+
+      GenerateHeader();
+      m_outputMenuFile.Write("ADD\r\nMENU\r\n(\r\n  POPUP \"&Peripherals\"\r\n  (\r\n");
+
+      PeripherialGroupSorter sorter = new PeripherialGroupSorter(included.Count);
+      for (int k = 0; k < included.Count; k++)
+        sorter.addChild(k, project.ComponentComponentName((int)included[k]));
+
+      for (int k = 0; k < included.Count; k++)
+      {
+        if (worker.CancellationPending)
+        {
+          e.Cancel = true;
+          m_outputFile.Close();
+          m_outputMenuFile.Close();
+          m_outputFileP.Close();
+          return;
+        }
+
+        int c = (int)included[k];
+        ParserArguments args = new ParserArguments();
+        args.para_filename = project.ComponentFileName(c);
+        args.para_componentName = project.ComponentComponentName(c);
+        args.para_baseAddress = project.ComponentBaseAddress(c);
+        args.para_groupPrefix = project.ComponentGroupPrefix(c);
+        args.para_treeOpen = String.Compare(project.ComponentTreeOpen(c), "Yes") == 0 ? 1 : 0;
+        args.para_columns = Convert.ToInt32(project.ComponentColumns(c));
+        args.para_decreaseColumns = String.Compare(project.ComponentDecreaseColumns(c), "Yes") == 0 ? 1 : 0;
+        args.para_lineLenght = Convert.ToInt32(project.ComponentLineLenght(c));
+        args.para_bitfield1 = ConvertFormat(project.ComponentBitfield1(c));
+        args.para_bitfield2 = ConvertFormat(project.ComponentBitfield2(c));
+        args.para_bitfield3 = ConvertFormat(project.ComponentBitfield3(c));
+        args.para_bitfield4 = ConvertFormat(project.ComponentBitfield4(c));
+        args.para_bitfield5 = ConvertFormat(project.ComponentBitfield5(c));
+        args.para_arrayLimit = Convert.ToInt32(project.ComponentArrayLimit(c));
+        args.para_arrayLimitEnable = String.Compare(project.ComponentArrayLimitEnable(c), "Yes") == 0 ? 1 : 0;
+        args.para_allowByte = String.Compare(project.ComponentAllowByte(c), "Yes") == 0;
+        args.para_allowWord = String.Compare(project.ComponentAllowWord(c), "Yes") == 0;
+        args.para_allowTbyte = String.Compare(project.ComponentAllowTbyte(c), "Yes") == 0;
+        args.para_allowLong = String.Compare(project.ComponentAllowLong(c), "Yes") == 0;
+        args.para_insteadByte = ConvertInsteadToAccessWidth(project.ComponentInsteadByte(c));
+        args.para_insteadWord = ConvertInsteadToAccessWidth(project.ComponentInsteadWord(c));
+        args.para_insteadTbyte = ConvertInsteadToAccessWidth(project.ComponentInsteadTbyte(c));
+        args.para_insteadLong = ConvertInsteadToAccessWidth(project.ComponentInsteadLong(c));
+        args.para_validateXMLFile = String.Compare(project.validateXMLFiles, "Yes") == 0 ? 1 : 0;
+        args.para_access_xsd_schema_from_internet = project.accessSchemaFromInternet;
+        args.para_schemaLocations = project.schemaLocations;
+        args.para_allowGeneratingPhFiles = project.allowGeneratingPhFiles != 0;
+        args.para_setBaseAddressingInPhFile = project.setBaseAddressingInPhFile != 0;
+
+        Parser p = Parser.Instance(args);
+        p.sorter = sorter;
+        p.ProcessComponents(k, worker, e);
+
+        if (p.error_flag != 0)
+          throw new Exception("Component \"" + args.para_componentName + "\" could not be converted.");
+        if (p.error_flag_ph != 0)
+          worker.ReportProgress(3, "The .ph file of \"" + args.para_componentName + "\" was not generated.");
+
+        m_outputFile.Write(p.output);
+        if (args.para_allowGeneratingPhFiles)
+        {
+          m_outputFileP.Write(p.p_file_output);
+          if (p.ph_file_output != null)
+          {
+            m_outputFilePh = new StreamWriter(p.GetPhFilenameWithDir(Path.GetFullPath(project.outputFile), args.para_componentName));
+            m_outputFilePh.Write(p.ph_file_output);
+            m_outputFilePh.Close();
+          }
+        }
+        m_outputMenuFile.Write("    MENUITEM \"" + args.para_componentName + "\"\r\n    (\r\n      PER.view \"" + Path.GetFileName(project.outputFile) + "\" \"" + args.para_componentName + "\"\r\n    )\r\n");
+
+        worker.ReportProgress(0, (k + 1) * 100 / included.Count);
+      }
+
+      m_outputMenuFile.Write("  )\r\n)\r\n");
+      m_outputFile.Close();
+      m_outputMenuFile.Close();
+      m_outputFileP.Close();
+      sorter.Dispose();
+    }
+
+    /// <summary>
+    /// The number format of a bitfield width: 0 Decimal, 1 Hexadecimal, 2 Binary.
+    /// </summary>
+    private static int ConvertFormat(String value)
+    {
+      if (0 == String.Compare(value, "Hexadecimal"))
+        return (1);
+      if (0 == String.Compare(value, "Binary"))
+        return (2);
+      return (0);
+    }
+
     private void ShowAboutDialog()
     {
       AboutDialog am11_dlg = new AboutDialog();
@@ -4245,6 +4568,33 @@ namespace spiritxml
 
     static Form1()
     {
+      // The schema of a project file (*.project), as SaveProjectToFile writes it.
+      ProjectFileDefinitionXSD =
+        "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'>" +
+        "<xs:simpleType name='yesNo'><xs:restriction base='xs:string'><xs:enumeration value='Yes'/><xs:enumeration value='No'/></xs:restriction></xs:simpleType>" +
+        "<xs:simpleType name='flag'><xs:restriction base='xs:int'><xs:minInclusive value='0'/><xs:maxInclusive value='1'/></xs:restriction></xs:simpleType>" +
+        "<xs:element name='project'><xs:complexType><xs:sequence>" +
+        "<xs:element name='projectName' type='xs:string'/>" +
+        "<xs:element name='outputFile' type='xs:string'/>" +
+        "<xs:element name='validateXMLFiles' type='yesNo'/>" +
+        "<xs:element name='generateHeader' type='yesNo'/>" +
+        "<xs:element name='generateFilesSummary' type='yesNo'/>" +
+        "<xs:element name='header' type='xs:string'/>" +
+        "<xs:element name='propertiesWindow' type='yesNo'/>" +
+        "<xs:element name='accessSchemaFromInternet' type='flag'/>" +
+        "<xs:element name='schemaLocations'><xs:complexType><xs:sequence><xs:element name='location' type='xs:string' minOccurs='0' maxOccurs='unbounded'/></xs:sequence></xs:complexType></xs:element>" +
+        "<xs:element name='allowGeneratingPhFiles' type='flag'/>" +
+        "<xs:element name='setBaseAddressingInPhFile' type='flag'/>" +
+        "<xs:element name='components'><xs:complexType><xs:sequence><xs:element name='component' minOccurs='0' maxOccurs='unbounded'><xs:complexType><xs:sequence>" +
+        "<xs:element name='fileName' type='xs:string'/><xs:element name='componentName' type='xs:string'/><xs:element name='baseAddress' type='xs:string'/><xs:element name='groupPrefix' type='xs:string'/>" +
+        "<xs:element name='excluded' type='xs:string'/><xs:element name='treeOpen' type='xs:string'/><xs:element name='columns' type='xs:string'/><xs:element name='decreaseColumns' type='xs:string'/>" +
+        "<xs:element name='lineLenght' type='xs:string'/><xs:element name='bitfield1' type='xs:string'/><xs:element name='bitfield2' type='xs:string'/><xs:element name='bitfield3' type='xs:string'/>" +
+        "<xs:element name='bitfield4' type='xs:string'/><xs:element name='bitfield5' type='xs:string'/><xs:element name='arrayLimit' type='xs:string'/><xs:element name='arrayLimitEnable' type='xs:string'/>" +
+        "<xs:element name='allowByte' type='xs:string'/><xs:element name='insteadByte' type='xs:string'/><xs:element name='allowWord' type='xs:string'/><xs:element name='insteadWord' type='xs:string'/>" +
+        "<xs:element name='allowTbyte' type='xs:string'/><xs:element name='insteadTbyte' type='xs:string'/><xs:element name='allowLong' type='xs:string'/><xs:element name='insteadLong' type='xs:string'/>" +
+        "</xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element>" +
+        "</xs:sequence></xs:complexType></xs:element>" +
+        "</xs:schema>";
     }
 
   }
