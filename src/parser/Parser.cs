@@ -163,8 +163,8 @@ namespace parser
 
             p.ReadXML(core.XMLContent, worker);
 
-            // Only ValidationHandler sets validation_error; a new instance starts at 0 by field
-            // default.
+            // ValidationHandler, or ReadXML when the file cannot be read, sets validation_error; a
+            // new instance starts at 0 by field default.
             if (p.validation_error != 0)
             {
                 p.end_flag = 1;

@@ -122,10 +122,12 @@ namespace spiritxml.Tests
         /// ends; the window's own completion handler (it opens a message box) is replaced by one
         /// that records the outcome.
         /// </summary>
-        static RunWorkerCompletedEventArgs Run(Form1 form)
+        static RunWorkerCompletedEventArgs Run(Form1 form, bool stop = false)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Call(form, "StartStopProcessing");
+            if (stop)
+                Call(form, "StartStopProcessing");
             BackgroundWorker worker = (BackgroundWorker)Get(form, "backgroundWorker");
             worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), form, "backgroundWorker_RunWorkerCompleted");
             RunWorkerCompletedEventArgs result = null;
@@ -171,6 +173,23 @@ namespace spiritxml.Tests
             string ph = File.ReadAllText(Path.Combine(dir, "UART_B.ph"));
             Assert.StartsWith("tree \"UART_B\"\r\n  width 9.\r\n", ph);
             Assert.Contains("uart.xml\r\nInterpreting...", File.ReadAllText(Path.Combine(dir, "board.log")));
+        }
+
+        [Fact]
+        public void StartingAgainWhileItRunsStopsTheRun()
+        {
+            string dir = TempDir();
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                Set(project, "outputFile", Path.Combine(dir, "board.per"));
+                for (int c = 0; c < 20; c++)
+                    AddComponent(project, ConversionTests.Data("uart.xml"), "UART" + c, "No");
+
+                Assert.True(Run(form, true).Cancelled);
+                Assert.Equal("Perfile generating interrupted by user", ((StatusBarPanel)Get(form, "AppStatusBar1")).Text);
+            }
+            Assert.DoesNotContain("UART19", File.ReadAllText(Path.Combine(dir, "board.men")));
         }
 
         [Fact]
