@@ -19,26 +19,25 @@ namespace parser
         {
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.DtdProcessing = DtdProcessing.Ignore;
-            if (m_validateXMLFile != 0)
-            {
-                settings.ValidationType = ValidationType.Schema;
-                settings.ValidationEventHandler += new ValidationEventHandler(ValidationHandler);
-                if (access_xsd_schema_from_internet == 0)
-                {
-                    foreach (string location in schemaLocations)
-                    {
-                        settings.Schemas.Add(null, location.Trim());
-                    }
-                }
-                else
-                {
-                    settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
-                    settings.XmlResolver = new XmlUrlResolver();
-                }
-            }
-
             try
             {
+                if (m_validateXMLFile != 0)
+                {
+                    settings.ValidationType = ValidationType.Schema;
+                    settings.ValidationEventHandler += new ValidationEventHandler(ValidationHandler);
+                    if (access_xsd_schema_from_internet == 0)
+                    {
+                        foreach (string location in schemaLocations)
+                        {
+                            settings.Schemas.Add(null, location.Trim());
+                        }
+                    }
+                    else
+                    {
+                        settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
+                        settings.XmlResolver = new XmlUrlResolver();
+                    }
+                }
                 using (XmlReader reader = XmlReader.Create(filename, settings))
                 {
                     IXmlLineInfo info = (IXmlLineInfo)reader;
