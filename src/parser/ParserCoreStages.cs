@@ -646,8 +646,8 @@ namespace parser
         {
             List<string> left = new List<string>();
             List<string> right = new List<string>();
-            string acc = AccessName(AccessWidth(register));
             int bytes = AccessWidth(register);
+            string acc = AccessName(bytes);
             uint count = ElementCount(register);
             uint stride = register.i_size / 8;
 
@@ -669,6 +669,10 @@ namespace parser
             }
             else
             {
+                for (int f = 0; f < register.fields.element_count; f++)
+                {
+                    BuildField(register.fields.Element(f));
+                }
                 int columnsUsed = ColumnsFor(register);
                 string group = register.i_access == ACCESS_READ_ONLY ? "rgroup." : register.i_access == ACCESS_WRITE_ONLY ? "wgroup." : "group.";
                 for (uint i = 0; i < count; i++)
@@ -686,8 +690,7 @@ namespace parser
                             left.Add("textline \"" + new string(' ', perfileWidth) + "\"");
                             right.Add("");
                         }
-                        BuildField(register.fields.Element(f), acc, offset);
-                        left.Add(register.fields.Element(f).output_left);
+                        left.Add(FieldCommand(register.fields.Element(f), acc, offset));
                         right.Add(register.fields.Element(f).output_right);
                     }
                 }
@@ -701,10 +704,11 @@ namespace parser
             register.output_right = string.Join("\r\n", right);
         }
 
-        private void BuildField(SpiritField field, string acc, string offset)
+        // Summary:
+        //     <para>A field's quoted part and its longest value text, the same for every element</para>
+        private void BuildField(SpiritField field)
         {
             uint width = field.i_bitWidth;
-            string bits = field.i_bitOffset + (width == 1 ? "." : ".--" + (field.i_bitOffset + width - 1) + ".");
             string name = "\" " + field.name + " ," + Text(field.description, field.name) + "\"";
             if (width >= 1 && width <= 5)
             {
@@ -721,15 +725,26 @@ namespace parser
                     }
                     field.max_value_lenght = Math.Max(field.max_value_lenght, texts[v].Length);
                 }
-                field.output_left = "bitfld." + acc + " " + offset + " " + bits;
                 field.output_right = name + " \"" + string.Join(",", texts) + "\"";
             }
             else
             {
                 field.max_value_lenght = ((int)width + 3) / 4;
-                field.output_left = "hexmask." + acc + " " + offset + " " + bits + " 1.";
                 field.output_right = name;
             }
+        }
+
+        // Summary:
+        //     <para>A field's command at one element's offset: bitfld up to 5 bits, else hexmask</para>
+        private static string FieldCommand(SpiritField field, string acc, string offset)
+        {
+            uint width = field.i_bitWidth;
+            string bits = field.i_bitOffset + (width == 1 ? "." : ".--" + (field.i_bitOffset + width - 1) + ".");
+            if (width >= 1 && width <= 5)
+            {
+                return "bitfld." + acc + " " + offset + " " + bits;
+            }
+            return "hexmask." + acc + " " + offset + " " + bits + " 1.";
         }
 
         // Summary:
@@ -740,11 +755,6 @@ namespace parser
             if (decreaseColumns == 0)
             {
                 return used;
-            }
-            string offset = Hex(0);
-            for (int f = 0; f < register.fields.element_count; f++)
-            {
-                BuildField(register.fields.Element(f), "long", offset);
             }
             while (used > 1)
             {

@@ -4158,11 +4158,7 @@ namespace spiritxml
         MessageBox.Show(this, "Output file is not specified.", "Start processing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
       }
-      int included = 0;
-      for (int c = 0; c < project.components.components_count; c++)
-        if (String.Compare(project.ComponentExcluded(c), "Yes") != 0)
-          included++;
-      if (included == 0)
+      if (IncludedComponents().Count == 0)
       {
         MessageBox.Show(this, "There is no component to process.", "Start processing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
@@ -4207,10 +4203,7 @@ namespace spiritxml
     /// </summary>
     private void ProcessingThread(BackgroundWorker worker, DoWorkEventArgs e)
     {
-      ArrayList included = new ArrayList();
-      for (int c = 0; c < project.components.components_count; c++)
-        if (String.Compare(project.ComponentExcluded(c), "Yes") != 0)
-          included.Add(c);
+      ArrayList included = IncludedComponents();
 
       GenerateHeader();
       m_outputMenuFile.Write("ADD\r\nMENU\r\n(\r\n  POPUP \"&Peripherals\"\r\n  (\r\n");
@@ -4291,6 +4284,18 @@ namespace spiritxml
       m_outputMenuFile.Close();
       m_outputFileP.Close();
       sorter.Dispose();
+    }
+
+    /// <summary>
+    /// Indices of the components that are not excluded, in project order.
+    /// </summary>
+    private ArrayList IncludedComponents()
+    {
+      ArrayList included = new ArrayList();
+      for (int c = 0; c < project.components.components_count; c++)
+        if (String.Compare(project.ComponentExcluded(c), "Yes") != 0)
+          included.Add(c);
+      return included;
     }
 
     /// <summary>
