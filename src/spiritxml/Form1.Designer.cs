@@ -40,6 +40,7 @@ namespace spiritxml
             this.Separator3ToolbarButton = new System.Windows.Forms.ToolBarButton();
             this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
             this.toolBarButton2 = new System.Windows.Forms.ToolBarButton();
+            this.HelpToolbarButton = new System.Windows.Forms.ToolBarButton();
             this.ToolBarImageList = new System.Windows.Forms.ImageList(this.components);
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
             this.menuItem1 = new System.Windows.Forms.MenuItem();
@@ -196,7 +197,8 @@ namespace spiritxml
             this.StartStopProcessingToolbarButton,
             this.Separator3ToolbarButton,
             this.toolBarButton1,
-            this.toolBarButton2});
+            this.toolBarButton2,
+            this.HelpToolbarButton});
             this.ToolBar.ButtonSize = new System.Drawing.Size(38, 38);
             this.ToolBar.DropDownArrows = true;
             this.ToolBar.ImageList = this.ToolBarImageList;
@@ -261,6 +263,12 @@ namespace spiritxml
             // 
             this.toolBarButton2.Name = "toolBarButton2";
             this.toolBarButton2.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
+            // 
+            // HelpToolbarButton
+            // 
+            this.HelpToolbarButton.ImageIndex = 12;
+            this.HelpToolbarButton.Name = "HelpToolbarButton";
+            this.HelpToolbarButton.ToolTipText = "Help";
             // 
             // ToolBarImageList
             // 

@@ -2295,6 +2295,7 @@ namespace spiritxml
     private System.Windows.Forms.ToolBarButton Separator3ToolbarButton;
     private System.Windows.Forms.ToolBarButton toolBarButton1;
     private System.Windows.Forms.ToolBarButton toolBarButton2;
+    private System.Windows.Forms.ToolBarButton HelpToolbarButton;
     private System.Windows.Forms.MenuItem menuItem2;
     private System.Windows.Forms.MenuItem menuItem6;
     private System.Windows.Forms.MenuItem menuItem10;
@@ -2431,7 +2432,7 @@ namespace spiritxml
           break;
         case 9: //toolBarButton2
           break;
-        case 10:
+        case 10: //sender==HelpToolbarButton:
           ShowHelpWindow();
           break;
       }
