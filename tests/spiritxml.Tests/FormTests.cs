@@ -12,7 +12,7 @@ namespace spiritxml.Tests
 {
     /// <summary>
     /// The window's jobs, run on a real Form1 (under Xvfb where there is no display). Private
-    /// members are reached by reflection; no test lets a message box open.
+    /// members are reached by reflection; a test answers every dialog and message box it opens.
     /// </summary>
     public class FormTests
     {
@@ -206,6 +206,273 @@ namespace spiritxml.Tests
                 Assert.Contains("GONE", result.Error.Message);
             }
             Assert.Contains("missing.xml", File.ReadAllText(Path.Combine(dir, "board.log")));
+        }
+
+        /// <summary>
+        /// Runs call and answers the modal dialogs and message boxes that it opens, in order: a
+        /// timer started before the call hands the newest open one to the next answer, which
+        /// closes it or leaves it open for a later answer. Every answer must be used, and no more.
+        /// </summary>
+        static void Answer(Action call, params Action<Form>[] answers)
+        {
+            int next = 0;
+            System.Collections.Generic.List<Form> busy = new System.Collections.Generic.List<Form>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += (s, e) =>
+                {
+                    Form open = null;
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal && f.Visible && f.DialogResult == DialogResult.None && !busy.Contains(f))
+                            open = f;
+                    if (open == null)
+                        return;
+                    // Answered from the dialog's own message loop, so that this timer can answer a
+                    // box that the answer opens; one past the answers is closed and fails the test.
+                    busy.Add(open);
+                    int n = next++;
+                    open.BeginInvoke((Action)(() =>
+                    {
+                        if (n < answers.Length)
+                            answers[n](open);
+                        else
+                            open.Close();
+                        busy.Remove(open);
+                    }));
+                };
+                timer.Start();
+                call();
+            }
+            Assert.Equal(answers.Length, next);
+        }
+
+        /// <summary>Clicks the button of the form that bears text, as a user would.</summary>
+        static bool Click(Control form, string text)
+        {
+            foreach (Control c in form.Controls)
+            {
+                if (c is Button && c.Text.Replace("&", "") == text)
+                {
+                    ((Button)c).PerformClick();
+                    return true;
+                }
+                if (Click(c, text))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>The text of a message box (Mono keeps it in the box's own field).</summary>
+        static string Message(Form box)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", Any);
+            return text == null ? box.Text : (string)text.GetValue(box);
+        }
+
+        static string[] Names(object project)
+        {
+            string[] names = new string[(int)Get(Get(project, "components"), "components_count")];
+            for (int c = 0; c < names.Length; c++)
+                names[c] = (string)Call(project, "ComponentComponentName", c);
+            return names;
+        }
+
+        [Fact]
+        public void NewProjectAnsweredNoLeavesAFreshCleanProject()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                AddComponent(project, "/x/uart.xml", "UART0", "No");
+                Set(project, "projectName", "Board");
+                Set(project, "ProjectDirty", 1);
+
+                string asked = null;
+                Answer(() => Call(form, "NewProject"), box => { asked = Message(box); Click(box, "No"); });
+                Assert.Equal("Save changes to project: Board ?", asked);
+                project = Get(form, "project");
+                Assert.Equal("New Project", Get(project, "projectName"));
+                Assert.Empty(Names(project));
+                Assert.Equal(0, (int)Get(project, "ProjectDirty"));
+            }
+        }
+
+        [Fact]
+        public void ComponentListMovesExcludesAndDeletesTheSelectedRow()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                foreach (string name in new[] { "A", "B", "C" })
+                    AddComponent(project, "/x/" + name + ".xml", name, "No");
+                Call(form, "SynchronizeProjectToTable", 0);
+
+                Call(form, "MoveComponentDown");
+                Assert.Equal(new[] { "B", "A", "C" }, Names(project));
+                Call(form, "SynchronizeProjectToTable", 2);
+                Call(form, "MoveComponentUp");
+                Assert.Equal(new[] { "B", "C", "A" }, Names(project));
+
+                Call(form, "ComponentsTableContextMenuExclude_Click", null, EventArgs.Empty);
+                Assert.Equal("Yes", Call(project, "ComponentExcluded", 1));
+                Answer(() => Call(form, "DeleteComponentFromProject"), box => Click(box, "Yes"));
+                Assert.Equal(new[] { "B", "A" }, Names(project));
+                Assert.Equal(1, (int)Get(project, "ProjectDirty"));
+            }
+        }
+
+        [Fact]
+        public void SortAnsweredDecreasingByBaseAddressSortsAndIsOfferedAgain()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                foreach (string name in new[] { "A", "B", "C" })
+                    AddComponent(project, "/x/" + name + ".xml", name, "No");
+                Call(project, "ComponentBaseAddress", 1, "0x50000000");
+                Call(project, "ComponentBaseAddress", 2, "0x45000000");
+
+                Answer(() => Call(form, "ComponentsSort"), dialog =>
+                {
+                    ComponentsSortDialog sort = (ComponentsSortDialog)dialog;
+                    sort.radioBaseAddress.Checked = true;
+                    sort.radioDecrease.Checked = true;
+                    Click(sort, "OK");
+                });
+                Assert.Equal(new[] { "B", "C", "A" }, Names(project));
+
+                bool offered = false;
+                Answer(() => Call(form, "ComponentsSort"), dialog =>
+                {
+                    ComponentsSortDialog sort = (ComponentsSortDialog)dialog;
+                    offered = sort.radioBaseAddress.Checked && sort.radioDecrease.Checked;
+                    Click(sort, "Cancel");
+                });
+                Assert.True(offered);
+            }
+        }
+
+        [Fact]
+        public void ComponentPropertiesOKWritesTheFieldsBackAndAnInvalidAddressIsRefused()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                AddComponent(project, "/x/uart.xml", "UART0", "No");
+                Call(form, "SynchronizeProjectToTable", 0);
+
+                Answer(() => Call(form, "ComponentProperties"), dialog =>
+                {
+                    ComponentProperties properties = (ComponentProperties)dialog;
+                    properties.ComponentName.Text = " UART 1 ";
+                    properties.BaseAddress.Text = "0x50000000";
+                    properties.GroupPrefix.Text = "ad";
+                    properties.OpenTreeCheckBox.Checked = true;
+                    Click(properties, "OK");
+                });
+                Assert.Equal("UART 1", Call(project, "ComponentComponentName", 0));
+                Assert.Equal("0x50000000", Call(project, "ComponentBaseAddress", 0));
+                Assert.Equal("ad", Call(project, "ComponentGroupPrefix", 0));
+                Assert.Equal("Yes", Call(project, "ComponentTreeOpen", 0));
+
+                string refused = null;
+                Answer(() => Call(form, "ComponentProperties"),
+                    dialog => { ((ComponentProperties)dialog).BaseAddress.Text = "50000000"; Click(dialog, "OK"); },
+                    box => { refused = Message(box); Click(box, "OK"); },
+                    dialog => Click(dialog, "Cancel"));
+                Assert.Equal("Base address is not valid.", refused);
+                Assert.Equal("0x50000000", Call(project, "ComponentBaseAddress", 0));
+            }
+        }
+
+        [Fact]
+        public void AllComponentsPropertiesApplyOnlyTheValuesMarkedApplyToAll()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                AddComponent(project, "/x/uart.xml", "UART0", "No");
+                AddComponent(project, "/x/spi.xml", "SPI0", "No");
+
+                Answer(() => Call(form, "AllComponentsProperties"), dialog =>
+                {
+                    AllComponentsProperties all = (AllComponentsProperties)dialog;
+                    all.ApplyGroupPrefix.Checked = true;
+                    all.GroupPrefix.Text = "ad";
+                    all.NumberOfColumns.Value = 2;
+                    Click(all, "OK");
+                });
+                for (int c = 0; c < 2; c++)
+                {
+                    Assert.Equal("ad", Call(project, "ComponentGroupPrefix", c));
+                    Assert.Equal("4", Call(project, "ComponentColumns", c));
+                }
+            }
+        }
+
+        [Fact]
+        public void EditedHeaderBecomesTheProjectHeaderAndStartsTheRunsPerFile()
+        {
+            string dir = TempDir();
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                Set(project, "outputFile", Path.Combine(dir, "board.per"));
+                Set(project, "generateHeader", "Yes");
+                AddComponent(project, ConversionTests.Data("uart.xml"), "UART_A", "No");
+
+                Answer(() => Call(form, "EditHeaderButton_Click", null, EventArgs.Empty), dialog =>
+                {
+                    ((EditHeaderWindow)dialog).HeaderContentEditBox.Text = "Board header";
+                    Click(dialog, "OK");
+                });
+                Assert.Equal("Board header", Get(project, "header"));
+                Assert.Null(Run(form).Error);
+            }
+            Assert.StartsWith(";Board header\r\n", File.ReadAllText(Path.Combine(dir, "board.per")));
+        }
+
+        [Fact]
+        public void HelpToolbarButtonOpensTheHelpFileOrSaysWhyNot()
+        {
+            using (Form1 form = new Form1())
+            {
+                ToolBar toolBar = (ToolBar)Get(form, "ToolBar");
+                string told = null;
+                Answer(() => Call(form, "ToolBar_ButtonClick", toolBar, new ToolBarButtonClickEventArgs(toolBar.Buttons[10])),
+                    box => { told = Message(box); Click(box, "OK"); });
+                Assert.StartsWith("Error opening help file converter_spiritxml.pdf", told);
+            }
+        }
+
+        [Fact]
+        public void AddComponentTakesTheChosenFileWithDefaults()
+        {
+            using (Form1 form = new Form1())
+            {
+                object project = Get(form, "project");
+                ((CheckBox)Get(form, "DisplayPropertiesCheckBox")).Checked = false;
+                ((FileDialog)Get(form, "AddComponentDialog")).FileName = ConversionTests.Data("uart.xml");
+
+                Answer(() => Call(form, "AddComponentToProject"), dialog => Click(dialog, "Open"));
+                Assert.Equal(new[] { "uart" }, Names(project));
+                Assert.Equal(ConversionTests.Data("uart.xml"), Call(project, "ComponentFileName", 0));
+                Assert.Equal("0x00000000", Call(project, "ComponentBaseAddress", 0));
+                Assert.Equal("d", Call(project, "ComponentGroupPrefix", 0));
+            }
+        }
+
+        [Fact]
+        public void OutputFileBrowseSetsTheProjectsOutputFile()
+        {
+            string file = Path.Combine(TempDir(), "board.per");
+            using (Form1 form = new Form1())
+            {
+                ((FileDialog)Get(form, "OutputFileDialog")).FileName = file;
+                Answer(() => Call(form, "OutputFileBrowseButton_Click", null, EventArgs.Empty), dialog => Click(dialog, "Save"));
+                Assert.Equal(file, Get(Get(form, "project"), "outputFile"));
+            }
         }
     }
 }
