@@ -478,7 +478,6 @@ namespace spiritxml
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.OKButton.Location = new System.Drawing.Point(496, 472);
 			this.OKButton.Name = "OKButton";
 			this.OKButton.TabIndex = 29;

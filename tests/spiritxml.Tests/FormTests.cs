@@ -387,7 +387,7 @@ namespace spiritxml.Tests
         }
 
         [Fact]
-        public void AllComponentsPropertiesApplyOnlyTheValuesMarkedApplyToAll()
+        public void AllComponentsPropertiesApplyOnlyTheValuesMarkedApplyToAllAndStayOpenOnAnInvalidOne()
         {
             using (Form1 form = new Form1())
             {
@@ -395,14 +395,18 @@ namespace spiritxml.Tests
                 AddComponent(project, "/x/uart.xml", "UART0", "No");
                 AddComponent(project, "/x/spi.xml", "SPI0", "No");
 
+                string refused = null;
                 Answer(() => Call(form, "AllComponentsProperties"), dialog =>
                 {
                     AllComponentsProperties all = (AllComponentsProperties)dialog;
                     all.ApplyGroupPrefix.Checked = true;
-                    all.GroupPrefix.Text = "ad";
+                    all.GroupPrefix.Text = "a d";
                     all.NumberOfColumns.Value = 2;
                     Click(all, "OK");
-                });
+                },
+                    box => { refused = Message(box); Click(box, "OK"); },
+                    dialog => { ((AllComponentsProperties)dialog).GroupPrefix.Text = "ad"; Click(dialog, "OK"); });
+                Assert.Equal("Memory class is not valid.", refused);
                 for (int c = 0; c < 2; c++)
                 {
                     Assert.Equal("ad", Call(project, "ComponentGroupPrefix", c));
