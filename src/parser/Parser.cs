@@ -167,11 +167,12 @@ namespace parser
             // new instance starts at 0 by field default.
             if (p.validation_error != 0)
             {
-                p.end_flag = 1;
                 p.output = String.Empty;
                 if (core != null)
                     core.Dispose();
                 p.error_flag = 1;
+                // As below, end_flag comes last, so a poller never sees it before error_flag.
+                p.end_flag = 1;
             }
             else
             {

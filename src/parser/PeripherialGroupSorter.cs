@@ -45,6 +45,10 @@ namespace parser
             // disposed sorter.
             switch (this.mapSize)
             {
+                case 0:
+                    map = null;
+                break;
+
                 case 1:
                 {
                     IDisposable tmp = map[0] as IDisposable;

@@ -127,9 +127,10 @@ namespace parser
             output = string.Concat(output_buff, "))&");
             bitOffset = dbitOffset;
             // Shifts the mask onto the field and keeps only bits bitOffset through bitOffset +
-            // bitWidth - 1, so mask bits wider than the field are dropped.
+            // bitWidth - 1, so mask bits wider than the field are dropped. A field that reaches
+            // bit 63 keeps every upper bit, since a shift by 64 would wrap to a shift by 0.
             i_mask_buff =
-                ((1ul << (int)(dbitWidth + bitOffset)) - 1) &
+                ((dbitWidth + bitOffset >= 64) ? ulong.MaxValue : (1ul << (int)(dbitWidth + bitOffset)) - 1) &
                 ((ulong)i_mask << (int)bitOffset) &
                 ~((1ul << (int)bitOffset) - 1);
             // The value is shifted onto the field but, unlike the mask, not clipped to its width.

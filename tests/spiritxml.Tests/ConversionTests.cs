@@ -90,6 +90,11 @@ namespace spiritxml.Tests
                 "  tree.end\r\n" +
                 "tree.end\r\n\r\n", p.output);
             Assert.Equal("tree \"UART0\"\r\n    base d:0x40001000\r\n    %include UART0.ph\r\ntree.end\r\n\r\n", p.p_file_output);
+
+            // a dependency on a whole 64-bit register keeps its mask
+            string quad = Variant("<spirit:fieldRef>EN</spirit:fieldRef>", "");
+            File.WriteAllText(quad, File.ReadAllText(quad).Replace("<spirit:size>32<", "<spirit:size>64<"));
+            Assert.Contains("if ((data.quad(d:0x040001004))&0x000000001)==0x000000001\r\n", Convert(Args(quad), status).output);
         }
 
         [Fact]
