@@ -995,6 +995,8 @@ namespace spiritxml {
 			int defaultInsteadWORD = 0; //index
 			int defaultInsteadTBYTE = 0; //index
 			int defaultInsteadLONG = 0; //index
+			bool defaultArrayLimitEnable = true;
+			string defaultArrayLimit = "256";
 			
 			ExcludeCheckBox.Checked = defaultExclude;
 			GroupPrefix.Text = defaultMemoryClass;
@@ -1006,6 +1008,9 @@ namespace spiritxml {
 			// when Checked already equals the default.
 			CharactersInLine.Enabled = defaultDecreaseColumns;
 			CharactersInLine.Text = defaultMaxCharsInLine;
+			arrayLimitEnable.Checked = defaultArrayLimitEnable;
+			arrayLimit.Enabled = defaultArrayLimitEnable;
+			arrayLimit.Text = defaultArrayLimit;
 			
 			// Within a group, checking the Dec button last makes it the single checked option
 			// whichever button was checked before.

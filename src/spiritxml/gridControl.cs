@@ -164,7 +164,7 @@ namespace spiritxml
 				y20	= (int)(y + 1);
 				// Filling the row with the highlight colour, or with white in the other branch,
 				// wipes the old text before the new text is drawn over it.
-				pg.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.DarkBlue), 1, y20, 589, 19);
+				pg.FillRectangle(System.Drawing.Brushes.DarkBlue, 1, y20, 589, 19);
 
 				float topY, topX;
 
@@ -198,7 +198,7 @@ namespace spiritxml
 
 				// HIGHLIGHT REGION
 				y20	= (int)(y + 1);
-				pg.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), 1, y20, 589, 19);
+				pg.FillRectangle(System.Drawing.Brushes.White, 1, y20, 589, 19);
 
 				float topY, topX;
 
@@ -277,6 +277,12 @@ namespace spiritxml
 			pg.DrawLine( blackPen,  400, y20_2,  400, y20_3);
 			pg.DrawLine( blackPen,  500, y20_2,  500, y20_3);
 
+			blackPen.Dispose();
+			brush_05.Dispose();
+			brush_00.Dispose();
+			brush_01.Dispose();
+			drawFont.Dispose();
+			drawFormat.Dispose();
 			if (pg != null)
 			{
 				pg.Dispose();
@@ -316,6 +322,10 @@ namespace spiritxml
 			else
 			{
 				GridScrollBar.Enabled = false;
+				// Every row fits, so the view goes back to the top; a position left from a longer
+				// list would hide the first rows.
+				top_index = 0;
+				GridScrollBar.Value = 0;
 			}
 
 			pg = this.CreateGraphics();
@@ -355,7 +365,7 @@ namespace spiritxml
 
 					// HIGHLIGHT REGION
 					y20	= (int)(y + 1);
-					pg.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.DarkBlue), 1, y20, 589, 19);
+					pg.FillRectangle(System.Drawing.Brushes.DarkBlue, 1, y20, 589, 19);
 
 					float topY, topX;
 
@@ -491,6 +501,13 @@ namespace spiritxml
 				}
 
 			}
+			blackPen.Dispose();
+			blackPen2.Dispose();
+			brush_05.Dispose();
+			brush_00.Dispose();
+			brush_01.Dispose();
+			drawFont.Dispose();
+			drawFormat.Dispose();
 			if (pg != null)
 			{
 				pg.Dispose();

@@ -319,6 +319,16 @@ namespace spiritxml.Tests
                 Answer(() => Call(form, "DeleteComponentFromProject"), box => Click(box, "Yes"));
                 Assert.Equal(new[] { "B", "A" }, Names(project));
                 Assert.Equal(1, (int)Get(project, "ProjectDirty"));
+
+                // scrolled down eleven rows, a delete leaves ten, which show from the top again
+                for (int c = 2; c < 11; c++)
+                    AddComponent(project, "/x/n.xml", "N" + c, "No");
+                Call(form, "SynchronizeProjectToTable", 10);
+                gridControl grid = (gridControl)Get(form, "gridControl1");
+                ((ScrollBar)Get(grid, "GridScrollBar")).Value = 1;
+                Answer(() => Call(form, "DeleteComponentFromProject"), box => Click(box, "Yes"));
+                Call(grid, "gridControl_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 25, 0));
+                Assert.Equal(0, grid.current_index);
             }
         }
 
@@ -354,7 +364,7 @@ namespace spiritxml.Tests
         }
 
         [Fact]
-        public void ComponentPropertiesOKWritesTheFieldsBackAndAnInvalidAddressIsRefused()
+        public void ComponentPropertiesOKWritesTheFieldsBackRefusesAnInvalidAddressAndRestoresDefaults()
         {
             using (Form1 form = new Form1())
             {
@@ -383,6 +393,12 @@ namespace spiritxml.Tests
                     dialog => Click(dialog, "Cancel"));
                 Assert.Equal("Base address is not valid.", refused);
                 Assert.Equal("0x50000000", Call(project, "ComponentBaseAddress", 0));
+
+                Call(project, "ComponentArrayLimitEnable", 0, "No");
+                Call(project, "ComponentArrayLimit", 0, "16");
+                Answer(() => Call(form, "ComponentProperties"), dialog => { Click(dialog, "Restore default"); Click(dialog, "OK"); });
+                Assert.Equal("Yes", Call(project, "ComponentArrayLimitEnable", 0));
+                Assert.Equal("256", Call(project, "ComponentArrayLimit", 0));
             }
         }
 
