@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.ComponentModel;
-using System.Runtime.InteropServices;
 using System.Xml.Schema;
 using System.Text.RegularExpressions;
 
@@ -268,7 +267,7 @@ namespace parser
         public string p_file_output;
         public string ph_file_output;
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

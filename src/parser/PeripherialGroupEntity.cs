@@ -1,5 +1,3 @@
-using System.Runtime.InteropServices;
-
 namespace parser
 {
     /// <summary>
@@ -32,11 +30,7 @@ namespace parser
 
         public bool ChildStatus
         {
-            // The attributes marshal the flag as a one-byte value when this property crosses into
-            // unmanaged code.
-            [return: MarshalAs(UnmanagedType.U1)]
             get { return childStatus; }
-            [param: MarshalAs(UnmanagedType.U1)]
             set { childStatus = value; }
         }
     }

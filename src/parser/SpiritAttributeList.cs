@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace parser {
     /// <summary>
@@ -23,7 +22,7 @@ namespace parser {
             /// Disposing a node disposes the attribute it holds, so removing a node also releases
             /// that attribute.
             /// </summary>
-            protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            protected virtual void Dispose(bool disposing) {
                 if (disposing) {
                     IDisposable disposableElement = element as IDisposable;
                     if (disposableElement != null) {
@@ -183,7 +182,7 @@ namespace parser {
             return last_accessed_node_pointer.element;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 RemoveAllElements();
             }

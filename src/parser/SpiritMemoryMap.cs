@@ -1,11 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Security.Principal;
-using System.Security.AccessControl;
-using System.Runtime.CompilerServices;
-using System.Runtime;
-using System.Runtime.InteropServices;
-using System.Linq.Expressions;
 
 namespace parser
 {
@@ -78,7 +71,7 @@ namespace parser
         
         // Summary:
         //     <para>Destructor</para>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool managed)
+        protected virtual void Dispose(bool managed)
         {
             if (managed)
             {
