@@ -125,37 +125,11 @@ namespace parser
         {
             Parser p = _instance;
 
-            String deineDatei = p.filename;
-            String name = p.componentName;
-            String baseAddress = p.baseAddress;
-            String groupPrefix = p.groupPrefix;
-            int treeOpen = p.treeOpen;
-            int columns = p.columns;
-            int decreaseColumns = p.decreaseColumns;
-            int lineLenght = p.lineLenght;
-            int bitfield1 = p.bitfield1;
-            int bitfield2 = p.bitfield2;
-            int bitfield3 = p.bitfield3;
-            int bitfield4 = p.bitfield4;
-            int bitfield5 = p.bitfield5;
-            int arrayLimit = p.arrayLimit;
-            int arrayLimitEnable = p.arrayLimitEnable;
-            bool allowByte = p.allowByte;
-            bool allowWord = p.allowWord;
-            bool allowTbyte = p.allowTbyte;
-            bool allowLong = p.allowLong;
-            int insteadByte = p.insteadByte;
-            int insteadWord = p.insteadWord;
-            int insteadTbyte = p.insteadTbyte;
-            int insteadLong = p.insteadLong;
-            bool allowGeneratingPhFiles = p.allowGeneratingPhFiles;
-            bool setBaseAddressingInPhFile = p.setBaseAddressingInPhFile;
-
             // first compile and build .per file:
-            ParserCore core = new ParserCore(deineDatei, name, baseAddress, groupPrefix, treeOpen, columns, decreaseColumns, lineLenght,
-                bitfield1, bitfield2, bitfield3, bitfield4, bitfield5, arrayLimit, arrayLimitEnable,
-                allowByte, allowWord, allowTbyte, allowLong, insteadByte, insteadWord, insteadTbyte, insteadLong,
-                allowGeneratingPhFiles, true);
+            ParserCore core = new ParserCore(p.filename, p.componentName, p.baseAddress, p.groupPrefix, p.treeOpen, p.columns, p.decreaseColumns, p.lineLenght,
+                p.bitfield1, p.bitfield2, p.bitfield3, p.bitfield4, p.bitfield5, p.arrayLimit, p.arrayLimitEnable,
+                p.allowByte, p.allowWord, p.allowTbyte, p.allowLong, p.insteadByte, p.insteadWord, p.insteadTbyte, p.insteadLong,
+                p.allowGeneratingPhFiles, true);
 
             core.worker = worker;
             core.e = e;
@@ -194,17 +168,16 @@ namespace parser
                 }
 
                 // Create the .ph file, in case the user selected this option.
-                bool allowGeneratingPhFiles2 = p.allowGeneratingPhFiles;
                 // This branch runs whether or not the .per compile succeeded. If base addressing
                 // is wanted in the .ph file, the .per output is reused as is; otherwise a second
                 // pass is compiled with base addressing switched off.
-                if (allowGeneratingPhFiles2 && p.setBaseAddressingInPhFile)
+                if (p.allowGeneratingPhFiles && p.setBaseAddressingInPhFile)
                 {
                     // if the .per has baseAddress 0h included, then the .ph file
                     // can use the .per file directly
                     p.ph_file_output = core.output;
                 }
-                else if (allowGeneratingPhFiles2)
+                else if (p.allowGeneratingPhFiles)
                 {
                     core.setBaseAddressingInPhFile = false;
                     core.phFileInProgress = true;

@@ -117,17 +117,15 @@ namespace parser
         private void DisposeManaged()
         {
             // Each field is set to null after disposal, so a repeat Dispose skips it.
-            IDisposable tmp0 = (IDisposable) XMLContent;
-            if(tmp0 != null)
+            if(XMLContent != null)
             {
-                tmp0.Dispose();
+                XMLContent.Dispose();
                 XMLContent = null;
             }
             
-            IDisposable tmp1 = (IDisposable) MemoryMaps;
-            if(tmp1 != null)
+            if(MemoryMaps != null)
             {
-                tmp1.Dispose();
+                MemoryMaps.Dispose();
                 MemoryMaps = null;
             }
             

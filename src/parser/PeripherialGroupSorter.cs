@@ -96,13 +96,12 @@ namespace parser
                             map[index] = null;
                         }
                     }
-                    int lastOfMapSize = this.mapSize - 1;
-                    IDisposable index0 = map[lastOfMapSize] as IDisposable;
-                    if(index0 != null)
+                    IDisposable last = map[this.mapSize - 1] as IDisposable;
+                    if(last != null)
                     {
-                        index0.Dispose();
+                        last.Dispose();
                     }
-                    map[lastOfMapSize] = null;
+                    map[this.mapSize - 1] = null;
                     map = null;
                 break;
             }
@@ -235,7 +234,6 @@ namespace parser
             // Wraps input in tree and tree.end lines according to the grouped state of this entry
             // and the one before it. An ungrouped entry after an ungrouped one passes through
             // unchanged. An index past the last entry matches no branch and returns null.
-            bool flag = true;
             string result = null;
 
             if (iterationNumber == 0)
@@ -256,7 +254,7 @@ namespace parser
 
                         result = "tree.end\r\n" + "\r\n" + input;
                     }
-                    else if (this.map[iterationNumber].ChildStatus == flag)
+                    else if (this.map[iterationNumber].ChildStatus == true)
                     {
                         if (this.map[iterationNumber - 1].ChildStatus == false)
                         {
@@ -304,7 +302,6 @@ namespace parser
             // component with a base line and a %include line for componentName.ph. Inside a group
             // the block is indented four spaces and its lines eight. Prefix "D" and address
             // "0x1000" give "base D:0x1000".
-            bool flag = true;
             string result = null;
 
             if (iterationNumber == 0)
@@ -333,7 +330,7 @@ namespace parser
                             result = "tree.end\r\n" + "\r\n" + "tree \"" + componentName + "\"" + "\r\n" + "    " + "base " + groupPrefix +  ":" + baseAddress + "\r\n" + "    " + "%include " + componentName + ".ph" + "\r\n" + "tree.end" + "\r\n" + "\r\n";                                
                         }
                     }
-                    else if (this.map[iterationNumber].ChildStatus == flag)
+                    else if (this.map[iterationNumber].ChildStatus == true)
                     {
                         if (this.map[iterationNumber - 1].ChildStatus == false)
                         {

@@ -71,9 +71,8 @@ namespace parser
 
             // output and textline start empty rather than null, so their Length can be read and
             // text appended before anything is built.
-            string temp = "";
-            output = temp;
-            textline = temp;
+            output = "";
+            textline = "";
         }
 
         // Summary:
@@ -82,40 +81,34 @@ namespace parser
         {
             // The lists are disposed but the fields keep their references, so the block must not
             // be used after Dispose. A second Dispose disposes the same lists again.
-            IDisposable tmp0 = (IDisposable) attributes;
-            if(tmp0 != null)
+            if(attributes != null)
             {
-                tmp0.Dispose();
+                attributes.Dispose();
 
             }
-            IDisposable tmp1 = (IDisposable) baseAddressAttributes;
-            if(tmp1 != null)
+            if(baseAddressAttributes != null)
             {
-                tmp1.Dispose();
+                baseAddressAttributes.Dispose();
 
             }
-            IDisposable tmp2 = (IDisposable) bitOffsetAttributes;
-            if(tmp2 != null)
+            if(bitOffsetAttributes != null)
             {
-                tmp2.Dispose();
+                bitOffsetAttributes.Dispose();
 
             }
-            IDisposable tmp3 = (IDisposable) rangeAttributes;
-            if(tmp3 != null)
+            if(rangeAttributes != null)
             {
-                tmp3.Dispose();
+                rangeAttributes.Dispose();
 
             }
-            IDisposable tmp4 = (IDisposable) widthAttributes;
-            if(tmp4 != null)
+            if(widthAttributes != null)
             {
-                tmp4.Dispose();
+                widthAttributes.Dispose();
 
             }
-            IDisposable tmp = (IDisposable) registers;
-            if(tmp != null)
+            if(registers != null)
             {
-                tmp.Dispose();        
+                registers.Dispose();
             }
         }
         

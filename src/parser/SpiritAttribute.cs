@@ -64,7 +64,7 @@ namespace parser
             return this;
         }
 
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

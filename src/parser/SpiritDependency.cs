@@ -113,28 +113,24 @@ namespace parser
             }
             ulong i_value_buff;
             ulong i_mask_buff;
-            uint bitOffset;
-            string output_buff;
             if (groupPrefix.Length != 0)
             {
                 output = string.Concat(output, groupPrefix);
                 output = string.Concat(output, ":");
             }
-            output_buff =
+            output =
                 string.Concat(
                     output, string.Concat("0x0", Convert.ToString((int)dregister_address, 16).ToUpper().PadLeft(8, '0')));
-            output = output_buff;
-            output = string.Concat(output_buff, "))&");
-            bitOffset = dbitOffset;
-            // Shifts the mask onto the field and keeps only bits bitOffset through bitOffset +
-            // bitWidth - 1, so mask bits wider than the field are dropped. A field that reaches
+            output = string.Concat(output, "))&");
+            // Shifts the mask onto the field and keeps only bits dbitOffset through dbitOffset +
+            // dbitWidth - 1, so mask bits wider than the field are dropped. A field that reaches
             // bit 63 keeps every upper bit, since a shift by 64 would wrap to a shift by 0.
             i_mask_buff =
-                ((dbitWidth + bitOffset >= 64) ? ulong.MaxValue : (1ul << (int)(dbitWidth + bitOffset)) - 1) &
-                ((ulong)i_mask << (int)bitOffset) &
-                ~((1ul << (int)bitOffset) - 1);
+                ((dbitWidth + dbitOffset >= 64) ? ulong.MaxValue : (1ul << (int)(dbitWidth + dbitOffset)) - 1) &
+                ((ulong)i_mask << (int)dbitOffset) &
+                ~((1ul << (int)dbitOffset) - 1);
             // The value is shifted onto the field but, unlike the mask, not clipped to its width.
-            i_value_buff = (ulong)i_value << (int)bitOffset;
+            i_value_buff = (ulong)i_value << (int)dbitOffset;
             // A number with bits above 31 prints as 16 hex digits, otherwise as 8, always after a
             // "0x0" prefix.
             if ((i_mask_buff & 0xFFFFFFFF00000000) != 0uL)
@@ -161,31 +157,31 @@ namespace parser
         /// </summary>
         public SpiritDependency op_Assign(SpiritDependency right)
         {
-            var str_bef_compile =
+            var rightStrings =
                 new[] {right.registerRef, right.fieldRef, right.value, right.mask, right.output};
-            var str_aft_compile = new[] {registerRef, fieldRef, value, mask, output};
+            var strings = new[] {registerRef, fieldRef, value, mask, output};
             int i = 0;
             do
             {
-                if (str_bef_compile[i] != null)
+                if (rightStrings[i] != null)
                 {
-                    if (string.IsNullOrEmpty(str_aft_compile[i]))
+                    if (string.IsNullOrEmpty(strings[i]))
                     {
-                        str_aft_compile[i] = "";
+                        strings[i] = "";
                     }
-                    str_aft_compile[i] = str_bef_compile[i];
+                    strings[i] = rightStrings[i];
                 }
-                else if (!string.IsNullOrEmpty(str_aft_compile[i]))
+                else if (!string.IsNullOrEmpty(strings[i]))
                 {
-                    str_aft_compile[i] = string.Empty;
+                    strings[i] = string.Empty;
                 }
                 i++;
             } while (i < 5);
-            registerRef = str_aft_compile[0];
-            fieldRef = str_aft_compile[1];
-            value = str_aft_compile[2];
-            mask = str_aft_compile[3];
-            output = str_aft_compile[4];
+            registerRef = strings[0];
+            fieldRef = strings[1];
+            value = strings[2];
+            mask = strings[3];
+            output = strings[4];
             i_value = right.i_value;
             i_mask = right.i_mask;
             dregister_address = right.dregister_address;
@@ -197,7 +193,7 @@ namespace parser
             return this;
         }
 
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

@@ -34,24 +34,23 @@ namespace parser
         /// </summary>
         public SpiritField(ref SpiritField objSpiritField)
         {
-            SpiritField spiritField = objSpiritField;
-            my_line = spiritField.my_line;
-            my_position = spiritField.my_position;
-            name = spiritField.name;
-            original_name = spiritField.original_name;
-            bitOffset = spiritField.bitOffset;
-            bitWidth = spiritField.bitWidth;
-            bitWidthAttributes = spiritField.bitWidthAttributes;
-            access = spiritField.access;
-            description = spiritField.description;
-            values = spiritField.values;
-            i_bitOffset = spiritField.i_bitOffset;
-            i_bitWidth = spiritField.i_bitWidth;
-            i_access = spiritField.i_access;
-            i_bitfield = spiritField.i_bitfield;
-            max_value_lenght = spiritField.max_value_lenght;
-            output_left = spiritField.output_left;
-            output_right = spiritField.output_right;
+            my_line = objSpiritField.my_line;
+            my_position = objSpiritField.my_position;
+            name = objSpiritField.name;
+            original_name = objSpiritField.original_name;
+            bitOffset = objSpiritField.bitOffset;
+            bitWidth = objSpiritField.bitWidth;
+            bitWidthAttributes = objSpiritField.bitWidthAttributes;
+            access = objSpiritField.access;
+            description = objSpiritField.description;
+            values = objSpiritField.values;
+            i_bitOffset = objSpiritField.i_bitOffset;
+            i_bitWidth = objSpiritField.i_bitWidth;
+            i_access = objSpiritField.i_access;
+            i_bitfield = objSpiritField.i_bitfield;
+            max_value_lenght = objSpiritField.max_value_lenght;
+            output_left = objSpiritField.output_left;
+            output_right = objSpiritField.output_right;
         }
 
         public SpiritField(int line, int position)
@@ -97,15 +96,13 @@ namespace parser
         /// </summary>
         private void ReleaseMembers()
         {
-            SpiritAttributeList spiritAttributeList = bitWidthAttributes;
-            if (spiritAttributeList != null)
+            if (bitWidthAttributes != null)
             {
-                spiritAttributeList.Dispose();
+                bitWidthAttributes.Dispose();
             }
-            SpiritValueList spiritValueList = values;
-            if (spiritValueList != null)
+            if (values != null)
             {
-                spiritValueList.Dispose();
+                values.Dispose();
             }
             if (i_bitfield != null)
             {
@@ -119,48 +116,47 @@ namespace parser
         /// </summary>
         public SpiritField op_Assign(SpiritField right)
         {
-            string[] strArrays =
+            string[] rightStrings =
                 new[]
                     {
                         right.name, right.original_name, right.bitOffset, right.bitWidth, right.access, right.description,
                         right.output_left, right.output_right
                     };
-            string[] value1 = new[] {name, original_name, bitOffset, bitWidth, access, description, output_left, output_right};
+            string[] strings = new[] {name, original_name, bitOffset, bitWidth, access, description, output_left, output_right};
             for (int i = 0; i < 8; i++)
             {
-                if (strArrays[i] != null)
+                if (rightStrings[i] != null)
                 {
-                    if (value1[i] == null)
+                    if (strings[i] == null)
                     {
-                        value1[i] = "";
+                        strings[i] = "";
                     }
-                    value1[i] = strArrays[i];
+                    strings[i] = rightStrings[i];
                 }
-                else if (value1[i] != null)
+                else if (strings[i] != null)
                 {
-                    value1[i] = null;
+                    strings[i] = null;
                 }
             }
-            name = value1[0];
-            original_name = value1[1];
-            bitOffset = value1[2];
-            bitWidth = value1[3];
-            access = value1[4];
-            description = value1[5];
-            output_left = value1[6];
-            output_right = value1[7];
+            name = strings[0];
+            original_name = strings[1];
+            bitOffset = strings[2];
+            bitWidth = strings[3];
+            access = strings[4];
+            description = strings[5];
+            output_left = strings[6];
+            output_right = strings[7];
             i_bitOffset = right.i_bitOffset;
             i_bitWidth = right.i_bitWidth;
             i_access = right.i_access;
             max_value_lenght = right.max_value_lenght;
             // Both fields' i_bitfield must be non-null and hold five entries. After Dispose it is
             // null, and this copy throws.
-            int[] numArray = i_bitfield;
-            numArray[0] = right.i_bitfield[0];
-            numArray[1] = right.i_bitfield[1];
-            numArray[2] = right.i_bitfield[2];
-            numArray[3] = right.i_bitfield[3];
-            numArray[4] = right.i_bitfield[4];
+            i_bitfield[0] = right.i_bitfield[0];
+            i_bitfield[1] = right.i_bitfield[1];
+            i_bitfield[2] = right.i_bitfield[2];
+            i_bitfield[3] = right.i_bitfield[3];
+            i_bitfield[4] = right.i_bitfield[4];
             // After this the lists are the same objects as right's, not copies, so disposing one
             // field affects the other. A null list in right disposes this field's list and leaves
             // null.
@@ -195,9 +191,9 @@ namespace parser
             return this;
         }
 
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
-            if (c)
+            if (disposing)
             {
                 ReleaseMembers();
             }

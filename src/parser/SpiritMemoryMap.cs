@@ -54,17 +54,15 @@ namespace parser
 
             // Each list is disposed and its field set to null, so a second Dispose skips it. Any
             // use after disposal meets null fields.
-            IDisposable tmp0 = (IDisposable) addressBlock;
-            if(tmp0 != null)
+            if(addressBlock != null)
             {
-                tmp0.Dispose();
+                addressBlock.Dispose();
                 addressBlock = null;
             }
             
-            IDisposable tmp1 = (IDisposable) memoryRemap;
-            if(tmp1 != null)
+            if(memoryRemap != null)
             {
-                tmp1.Dispose();
+                memoryRemap.Dispose();
                 memoryRemap = null;
             }
         }

@@ -38,10 +38,9 @@ namespace parser
             {
                // The list is disposed but its field is not cleared, so a repeat Dispose disposes
                // it again.
-               IDisposable tmp = (IDisposable) addressBlock;
-               if(tmp != null)
+               if(addressBlock != null)
                {
-                   tmp.Dispose();
+                   addressBlock.Dispose();
                }
             }
         }

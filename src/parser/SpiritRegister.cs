@@ -76,36 +76,31 @@ namespace parser
         /// </summary>
         private void ReleaseMembers()
         {
-            SpiritRegDimList spiritRegDimList = dims;
-            if (spiritRegDimList != null)
+            if (dims != null)
             {
-                spiritRegDimList.Dispose();
+                dims.Dispose();
             }
-            SpiritAttributeList spiritAttributeList = size_attributes;
-            if (spiritAttributeList != null)
+            if (size_attributes != null)
             {
-                spiritAttributeList.Dispose();
+                size_attributes.Dispose();
             }
-            SpiritDependiencesList spiritDependiencesList = dependiences;
-            if (spiritDependiencesList != null)
+            if (dependiences != null)
             {
-                spiritDependiencesList.Dispose();
+                dependiences.Dispose();
             }
-            SpiritFieldList spiritFieldList = fields;
-            if (spiritFieldList != null)
+            if (fields != null)
             {
-                spiritFieldList.Dispose();
+                fields.Dispose();
             }
-            SpiritRegisterDimList spiritRegisterDimList = i_dims;
-            if (spiritRegisterDimList != null)
+            if (i_dims != null)
             {
-                spiritRegisterDimList.Dispose();
+                i_dims.Dispose();
             }
         }
 
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
-            if (c)
+            if (disposing)
             {
                 ReleaseMembers();
             }

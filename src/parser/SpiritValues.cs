@@ -71,25 +71,25 @@ namespace parser
         /// </summary>
         public SpiritValues op_Assign(SpiritValues right)
         {
-            string[] strArrays = new[] {right.value, right.name};
-            string[] value1 = new[] {value, name};
+            string[] rightStrings = new[] {right.value, right.name};
+            string[] strings = new[] {value, name};
             for (int i = 0; i < 2; i++)
             {
-                if (strArrays[i] != null)
+                if (rightStrings[i] != null)
                 {
-                    if (string.IsNullOrEmpty(value1[i]))
+                    if (string.IsNullOrEmpty(strings[i]))
                     {
-                        value1[i] = string.Empty;
+                        strings[i] = string.Empty;
                     }
-                    value1[i] = strArrays[i];
+                    strings[i] = rightStrings[i];
                 }
-                else if (!string.IsNullOrEmpty(value1[i]))
+                else if (!string.IsNullOrEmpty(strings[i]))
                 {
-                    value1[i] = string.Empty;
+                    strings[i] = string.Empty;
                 }
             }
-            value = value1[0];
-            name = value1[1];
+            value = strings[0];
+            name = strings[1];
             i_value = right.i_value;
             my_line = right.my_line;
             my_position = right.my_position;
@@ -99,9 +99,9 @@ namespace parser
         /// <summary>
         /// Drops both strings only when called from Dispose().
         /// </summary>
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
-            if (c)
+            if (disposing)
             {
                 ClearStrings();
             }

@@ -25,7 +25,7 @@ namespace parser
         /// <summary>
         /// Releases nothing; derived types can override this.
         /// </summary>
-        protected virtual void Dispose(bool c)
+        protected virtual void Dispose(bool disposing)
         {
         }
 
