@@ -96,7 +96,7 @@ namespace parser
         }
 
         /// <summary>
-        /// Returns a NUL-terminated byte copy in memory from Module1.epy, sized Length + 1. For
+        /// Returns a NUL-terminated byte copy in memory from Helpers.Allocate, sized Length + 1. For
         /// example, "AB" becomes 3 bytes: 'A', 'B', 0. Each char is cast to one byte, so only
         /// single-byte characters come through unchanged.
         /// </summary>
@@ -106,7 +106,7 @@ namespace parser
             // Convert the string to a character array
             char[] buf = txt.ToCharArray();
             // Alloc the memory
-            sbyte* pData = (sbyte*)Module1.epy((uint)buf.Length + 1);
+            sbyte* pData = (sbyte*)Helpers.Allocate((uint)buf.Length + 1);
 
             // Write the array into the allocated memory + terminate the char array
             for (count = 0; count < buf.Length; count++)

@@ -335,7 +335,7 @@ namespace parser
         private static uint Number(string text, string tag, int line, int position)
         {
             uint value = 0;
-            if (Module1.convert_SpiritNumberType(text, ref value) != 0)
+            if (Helpers.convert_SpiritNumberType(text, ref value) != 0)
             {
                 throw new CompileException("Error converting value \"" + text + "\"", tag, line, position);
             }

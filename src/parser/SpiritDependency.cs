@@ -53,7 +53,7 @@ namespace parser
         {
             if (value != null)
             {
-                if (Module1.convert_SpiritNumberType(value, ref i_value) != 0)
+                if (Helpers.convert_SpiritNumberType(value, ref i_value) != 0)
                 {
                     throw new CompileException(
                         "Error converting value in dependency", "dependency", my_line, my_position);
@@ -66,7 +66,7 @@ namespace parser
             }
             if (mask != null)
             {
-                if (Module1.convert_SpiritNumberType(mask, ref i_mask) != 0)
+                if (Helpers.convert_SpiritNumberType(mask, ref i_mask) != 0)
                 {
                     throw new CompileException(
                         "Error converting mask in dependency", "dependency", my_line, my_position);

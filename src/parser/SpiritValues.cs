@@ -53,7 +53,7 @@ namespace parser
         {
             if (value != null)
             {
-                if (Module1.convert_SpiritNumberType(value, ref i_value) != 0)
+                if (Helpers.convert_SpiritNumberType(value, ref i_value) != 0)
                 {
                     throw new CompileException("Error converting value", "value", my_line, my_position);
                 }

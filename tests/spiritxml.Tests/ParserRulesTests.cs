@@ -20,7 +20,7 @@ namespace spiritxml.Tests
         public void SpiritNumbersConvert(string text, uint expected)
         {
             uint value = 0;
-            Assert.Equal(0, Module1.convert_SpiritNumberType(text, ref value));
+            Assert.Equal(0, Helpers.convert_SpiritNumberType(text, ref value));
             Assert.Equal(expected, value);
         }
 
@@ -34,7 +34,7 @@ namespace spiritxml.Tests
         public void OtherTextOrAValuePast32BitsIsRefused(string text)
         {
             uint value = 7;
-            Assert.NotEqual(0, Module1.convert_SpiritNumberType(text, ref value));
+            Assert.NotEqual(0, Helpers.convert_SpiritNumberType(text, ref value));
             Assert.Equal(7u, value);
         }
 

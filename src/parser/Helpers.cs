@@ -7,7 +7,7 @@ namespace parser
     /// <summary>
     /// Helpers shared by the parser classes: SPIRIT number conversion and unmanaged memory.
     /// </summary>
-    internal static class Module1
+    internal static class Helpers
     {
         /// <summary>
         /// Converts a SPIRIT number: an optional "+", decimal digits or hexadecimal digits after
@@ -50,7 +50,7 @@ namespace parser
         /// <summary>
         /// Allocates a block of n bytes of unmanaged memory; the caller owns it.
         /// </summary>
-        public static unsafe void* epy(uint n)
+        public static unsafe void* Allocate(uint n)
         {
             return Marshal.AllocHGlobal((int)n).ToPointer();
         }
