@@ -92,10 +92,10 @@ public class LIST : IDisposable
 
                 // first moves to the second node before the old head is disposed. previousIsNull
                 // then marks the new head.
-                LIST_NODE added = first.next;
-                first = added;
-                LIST_NODE added2 = added.previous;
-                if (added2 != null) added2.Dispose();
+                LIST_NODE next = first.next;
+                first = next;
+                LIST_NODE removedNode = next.previous;
+                if (removedNode != null) removedNode.Dispose();
                 first.previousIsNull = true;
 
 
@@ -103,10 +103,10 @@ public class LIST : IDisposable
             else if ((element_count - 1) == (0))
             {
 
-                LIST_NODE added = last.previous;
-                last = added;
-                LIST_NODE added2 = added.next;
-                if (added2 != null) added2.Dispose();
+                LIST_NODE previous = last.previous;
+                last = previous;
+                LIST_NODE removedNode = previous.next;
+                if (removedNode != null) removedNode.Dispose();
                 last.nextIsNull = true;
 
             }
@@ -187,19 +187,19 @@ public class LIST : IDisposable
             else if (idx == 0 && element_count > 1)
             {
                 //first node
-                LIST_NODE added = first.next;
-                first = added;
-                LIST_NODE added2 = added.previous;
-                if (added2 != null) added2.Dispose();
+                LIST_NODE next = first.next;
+                first = next;
+                LIST_NODE removedNode = next.previous;
+                if (removedNode != null) removedNode.Dispose();
                 first.previousIsNull = true;
             }
             else if (idx == (element_count - 1)) //last node
             {
 
-                LIST_NODE added = last.previous;
-                last = added;
-                LIST_NODE added2 = added.next;
-                if (added2 != null) added2.Dispose();
+                LIST_NODE previous = last.previous;
+                last = previous;
+                LIST_NODE removedNode = previous.next;
+                if (removedNode != null) removedNode.Dispose();
                 last.nextIsNull = true;
 
             }

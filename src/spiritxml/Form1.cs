@@ -1366,21 +1366,19 @@ namespace spiritxml
 
       public ProjectDefinition(String executable_path)
       {
-        string temp_no = "No", temp_yes ="Yes";
-
         projectName = "New Project";
         outputFile = "";
         components = new ComponentsClass();
         projectFileName = "";
         ProjectDirty = 0;
 
-        generateHeader = temp_no;
-        validateXMLFiles = temp_yes;
-        generateFilesSummary = temp_no;
+        generateHeader = "No";
+        validateXMLFiles = "Yes";
+        generateFilesSummary = "No";
         // $PROJECT_NAME and $DATE_TIME are placeholders that GenerateHeader replaces when the file
         // is written. Lines need no leading ";" here because GenerateHeader adds it.
         header = "============================================================================\r\nProject Name: $PROJECT_NAME\r\nDate of generating: $DATE_TIME\r\n============================================================================\r\n";
-        propertiesWindow = temp_yes;
+        propertiesWindow = "Yes";
         accessSchemaFromInternet = 0;
         allowGeneratingPhFiles = 0;
         setBaseAddressingInPhFile = 0;
@@ -1935,7 +1933,7 @@ namespace spiritxml
       {
         // The appended space is for display only. Read paths from project.schemaLocations, not
         // from the list text.
-        SchemaLocalLocationsList.Items.Add((string)(project.schemaLocations[c] + " "));
+        SchemaLocalLocationsList.Items.Add(project.schemaLocations[c] + " ");
       }
     }
 
@@ -2078,7 +2076,7 @@ namespace spiritxml
       SchemaLocalLocationsList.Items.Clear();
       for (int c = 0; c < project.schemaLocations.Count; c++)
       {
-        SchemaLocalLocationsList.Items.Add((string)(project.schemaLocations[c] + " "));
+        SchemaLocalLocationsList.Items.Add(project.schemaLocations[c] + " ");
       }
 
     }
@@ -3808,7 +3806,7 @@ namespace spiritxml
     /// </summary>
     private void ComponentsSort()
     {
-      int tmp = 0, n, t;
+      int anySwap = 0, n, t;
       ComponentsSortDialog sortdl;
 
       sortdl = new ComponentsSortDialog();
@@ -3861,7 +3859,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentComponentName(pr_idx), pp.ComponentComponentName(nx_idx)) > 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
 
                     }
@@ -3877,7 +3875,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentComponentName(pr_idx), pp.ComponentComponentName(nx_idx)) < 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
 
                     }
@@ -3902,7 +3900,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentFileName(pr_idx), pp.ComponentFileName(nx_idx)) > 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
 
                     }
@@ -3918,7 +3916,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentFileName(pr_idx), pp.ComponentFileName(nx_idx)) < 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
                     }
                     pr_idx = nx_idx;
@@ -3943,7 +3941,7 @@ namespace spiritxml
                     if (String.Compare(project.ComponentBaseAddress(pr_idx).ToLower(), project.ComponentBaseAddress(nx_idx).ToLower()) > 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
                     }
                     pr_idx = nx_idx;
@@ -3957,7 +3955,7 @@ namespace spiritxml
                     if (String.Compare(project.ComponentBaseAddress(pr_idx).ToLower(), project.ComponentBaseAddress(nx_idx).ToLower()) < 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
 
                     }
@@ -3982,7 +3980,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentGroupPrefix(pr_idx), pp.ComponentGroupPrefix(nx_idx)) > 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
                     }
                     pr_idx = nx_idx;
@@ -3998,7 +3996,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentGroupPrefix(pr_idx), pp.ComponentGroupPrefix(nx_idx)) < 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
                     }
                     pr_idx = nx_idx;
@@ -4024,7 +4022,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentExcluded(pr_idx), pp.ComponentExcluded(nx_idx)) > 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
                     }
                     pr_idx = nx_idx;
@@ -4040,7 +4038,7 @@ namespace spiritxml
                     if (String.Compare(pp.ComponentExcluded(pr_idx), pp.ComponentExcluded(nx_idx)) < 0)
                     {
                       project.ComponentSwap(pr_idx, nx_idx);
-                      tmp = 1;
+                      anySwap = 1;
                       swapping = true;
 
                     }
@@ -4055,9 +4053,9 @@ namespace spiritxml
               break;
           }
 
-          // tmp records whether any swap happened at all, so an already sorted list leaves the
+          // anySwap records whether any swap happened at all, so an already sorted list leaves the
           // project clean.
-          if (tmp != 0)
+          if (anySwap != 0)
           {
 
             SynchronizeProjectToTable(-1);
@@ -4313,9 +4311,9 @@ namespace spiritxml
 
     private void ShowAboutDialog()
     {
-      AboutDialog am11_dlg = new AboutDialog();
+      AboutDialog aboutDialog = new AboutDialog();
 
-      am11_dlg.ShowDialog();
+      aboutDialog.ShowDialog();
     }
 
     /// <summary>

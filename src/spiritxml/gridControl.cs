@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Xml.Schema;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -143,10 +142,10 @@ namespace spiritxml
 		{	
 			pg = this.CreateGraphics();
 
-			Pen blackPen	= new Pen(System.Drawing.Color.LightGray);
-			SolidBrush brush_05	= new SolidBrush(Color.Gray);
-			SolidBrush brush_00	= new SolidBrush(Color.Black);
-			SolidBrush brush_01	= new SolidBrush(Color.White);
+			Pen grayPen	= new Pen(System.Drawing.Color.LightGray);
+			SolidBrush grayBrush	= new SolidBrush(Color.Gray);
+			SolidBrush blackBrush	= new SolidBrush(Color.Black);
+			SolidBrush whiteBrush	= new SolidBrush(Color.White);
 
 			Font drawFont = new Font("Arial", 8);
 			StringFormat drawFormat = new StringFormat(StringFormatFlags.NoWrap);
@@ -154,7 +153,7 @@ namespace spiritxml
 			float y;
 			// Rows are 20 pixels tall and the first row starts just under the 21-pixel header
 			// image.
-			y = (float)( (idx - top_index) * 20 + 21);
+			y = (idx - top_index) * 20 + 21;
 
 			if (idx == current_index)
 			{
@@ -169,27 +168,27 @@ namespace spiritxml
 				float topY, topX;
 
 				topY = y;
-				topX = (float)17 + y;
+				topX = 17 + y;
 
 				//1.
 				RectangleF ComponentNameRect = new RectangleF (5, topY + 3, 170, topX);
-				pg.DrawString (ComponentName.Element(idx), drawFont, brush_01, ComponentNameRect, drawFormat);
+				pg.DrawString (ComponentName.Element(idx), drawFont, whiteBrush, ComponentNameRect, drawFormat);
 
 				//2.
 				RectangleF ComponentFileNameRect = new RectangleF (185, topY + 3, 110, topX);
-				pg.DrawString (ComponentFileName.Element(idx), drawFont, brush_01, ComponentFileNameRect, drawFormat);
+				pg.DrawString (ComponentFileName.Element(idx), drawFont, whiteBrush, ComponentFileNameRect, drawFormat);
 
 				//3.
 				RectangleF ComponentBaseAddressRect = new RectangleF (305, topY + 3, 90, topX);
-				pg.DrawString (ComponentBaseAddress.Element(idx), drawFont, brush_01, ComponentBaseAddressRect, drawFormat);
+				pg.DrawString (ComponentBaseAddress.Element(idx), drawFont, whiteBrush, ComponentBaseAddressRect, drawFormat);
 
 				//4.
 				RectangleF ComponentGroupPrefixRect = new RectangleF (405, topY + 3, 90, topX);
-				pg.DrawString (ComponentGroupPrefix.Element(idx), drawFont, brush_01, ComponentGroupPrefixRect, drawFormat);
+				pg.DrawString (ComponentGroupPrefix.Element(idx), drawFont, whiteBrush, ComponentGroupPrefixRect, drawFormat);
 
 				//5.
 				RectangleF ComponentExcludedRect = new RectangleF (505, topY + 3, 80, topX);
-				pg.DrawString (ComponentExcluded.Element(idx), drawFont, brush_01, ComponentExcludedRect, drawFormat);
+				pg.DrawString (ComponentExcluded.Element(idx), drawFont, whiteBrush, ComponentExcludedRect, drawFormat);
 
 			}
 			else
@@ -203,7 +202,7 @@ namespace spiritxml
 				float topY, topX;
 
 				topY = y;
-				topX = (float)17 + y;
+				topX = 17 + y;
 
 				//1.
 				RectangleF ComponentNameRect = new RectangleF (5, topY + 3, 170, topX);
@@ -212,11 +211,11 @@ namespace spiritxml
 				// any other value draws in black.
 				if (string.Compare(ComponentExcluded.Element(idx), "Yes") == 0)
 				{
-					pg.DrawString(valid_selection, drawFont, brush_05, ComponentNameRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, grayBrush, ComponentNameRect, drawFormat);
 				}
 				else
 				{
-					pg.DrawString(valid_selection, drawFont, brush_00, ComponentNameRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, blackBrush, ComponentNameRect, drawFormat);
 				}
 
 				//2.
@@ -224,11 +223,11 @@ namespace spiritxml
 				valid_selection = ComponentFileName.Element(idx);
 				if (string.Compare(ComponentExcluded.Element(idx), "Yes") == 0)
 				{
-					pg.DrawString(valid_selection, drawFont, brush_05, ComponentFileNameRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, grayBrush, ComponentFileNameRect, drawFormat);
 				}
 				else
 				{
-					pg.DrawString(valid_selection, drawFont, brush_00, ComponentFileNameRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, blackBrush, ComponentFileNameRect, drawFormat);
 				}
 
 				//3.
@@ -236,11 +235,11 @@ namespace spiritxml
 				valid_selection = ComponentBaseAddress.Element(idx);
 				if (string.Compare(ComponentExcluded.Element(idx), "Yes") == 0)
 				{
-					pg.DrawString(valid_selection, drawFont, brush_05, ComponentBaseAddressRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, grayBrush, ComponentBaseAddressRect, drawFormat);
 				}
 				else
 				{
-					pg.DrawString(valid_selection, drawFont, brush_00, ComponentBaseAddressRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, blackBrush, ComponentBaseAddressRect, drawFormat);
 				}
 
 				//4.
@@ -248,11 +247,11 @@ namespace spiritxml
 				valid_selection = ComponentGroupPrefix.Element(idx);
 				if (string.Compare(ComponentExcluded.Element(idx), "Yes") == 0)
 				{
-					pg.DrawString(valid_selection, drawFont, brush_05, ComponentGroupPrefixRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, grayBrush, ComponentGroupPrefixRect, drawFormat);
 				}
 				else
 				{
-					pg.DrawString(valid_selection, drawFont, brush_00, ComponentGroupPrefixRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, blackBrush, ComponentGroupPrefixRect, drawFormat);
 				}
 
 				//5.
@@ -260,11 +259,11 @@ namespace spiritxml
 				valid_selection = ComponentExcluded.Element(idx);
 				if (string.Compare(ComponentExcluded.Element(idx), "Yes") == 0)
 				{
-					pg.DrawString(valid_selection, drawFont, brush_05, ComponentExcludedRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, grayBrush, ComponentExcludedRect, drawFormat);
 				}
 				else
 				{
-					pg.DrawString(valid_selection, drawFont, brush_00, ComponentExcludedRect, drawFormat);
+					pg.DrawString(valid_selection, drawFont, blackBrush, ComponentExcludedRect, drawFormat);
 				}
 			}
 
@@ -272,15 +271,15 @@ namespace spiritxml
 			int y20_2, y20_3;
 			y20_2	= (int)(y + 1);
 			y20_3	= (int)(y + 19);
-			pg.DrawLine( blackPen,  180, y20_2,  180, y20_3);
-			pg.DrawLine( blackPen,  300, y20_2,  300, y20_3);
-			pg.DrawLine( blackPen,  400, y20_2,  400, y20_3);
-			pg.DrawLine( blackPen,  500, y20_2,  500, y20_3);
+			pg.DrawLine( grayPen,  180, y20_2,  180, y20_3);
+			pg.DrawLine( grayPen,  300, y20_2,  300, y20_3);
+			pg.DrawLine( grayPen,  400, y20_2,  400, y20_3);
+			pg.DrawLine( grayPen,  500, y20_2,  500, y20_3);
 
-			blackPen.Dispose();
-			brush_05.Dispose();
-			brush_00.Dispose();
-			brush_01.Dispose();
+			grayPen.Dispose();
+			grayBrush.Dispose();
+			blackBrush.Dispose();
+			whiteBrush.Dispose();
 			drawFont.Dispose();
 			drawFormat.Dispose();
 			if (pg != null)
@@ -301,10 +300,10 @@ namespace spiritxml
 		{
 			int i;
 			Pen blackPen	= new Pen(System.Drawing.Color.Black);
-			Pen blackPen2	= new Pen(System.Drawing.Color.LightGray);
-			SolidBrush brush_05	= new SolidBrush(Color.Gray);
-			SolidBrush brush_00	= new SolidBrush(Color.Black);
-			SolidBrush brush_01	= new SolidBrush(Color.White);
+			Pen grayPen	= new Pen(System.Drawing.Color.LightGray);
+			SolidBrush grayBrush	= new SolidBrush(Color.Gray);
+			SolidBrush blackBrush	= new SolidBrush(Color.Black);
+			SolidBrush whiteBrush	= new SolidBrush(Color.White);
 
 			if (ComponentName.element_count == 0)
 			{
@@ -317,7 +316,7 @@ namespace spiritxml
 			{
 				GridScrollBar.Enabled = true;
 				GridScrollBar.Minimum = 0;
-				GridScrollBar.Maximum = (int)(ComponentName.element_count - 10);
+				GridScrollBar.Maximum = ComponentName.element_count - 10;
 			}
 			else
 			{
@@ -336,8 +335,7 @@ namespace spiritxml
 				||	(old_top_index != top_index) 
 				||  (not_valid != 0) )
 			{
-				System.Drawing.Color c	= System.Drawing.Color.White;
-				pg.Clear(c);
+				pg.Clear(System.Drawing.Color.White);
 				old_current_index = current_index;
 				old_top_index = top_index;
 				not_valid = 0;
@@ -364,52 +362,52 @@ namespace spiritxml
 					int y20;
 
 					// HIGHLIGHT REGION
-					y20	= (int)(y + 1);
+					y20	= y + 1;
 					pg.FillRectangle(System.Drawing.Brushes.DarkBlue, 1, y20, 589, 19);
 
 					float topY, topX;
 
-					topY = (float)y;
-					topX = (float)17 + y;
+					topY = y;
+					topX = 17 + y;
 
 					//1.
 					RectangleF ComponentNameRect = new RectangleF (5, topY + 3, 170, topX);
-					pg.DrawString (ComponentName.Element(i), drawFont, brush_01, ComponentNameRect, drawFormat);
+					pg.DrawString (ComponentName.Element(i), drawFont, whiteBrush, ComponentNameRect, drawFormat);
 
 					//2.
 					RectangleF ComponentFileNameRect = new RectangleF (185, topY + 3, 110, topX);
-					pg.DrawString (ComponentFileName.Element(i), drawFont, brush_01, ComponentFileNameRect, drawFormat);
+					pg.DrawString (ComponentFileName.Element(i), drawFont, whiteBrush, ComponentFileNameRect, drawFormat);
 
 					//3.
 					RectangleF ComponentBaseAddressRect = new RectangleF (305, topY + 3, 90, topX);
-					pg.DrawString (ComponentBaseAddress.Element(i), drawFont, brush_01, ComponentBaseAddressRect, drawFormat);
+					pg.DrawString (ComponentBaseAddress.Element(i), drawFont, whiteBrush, ComponentBaseAddressRect, drawFormat);
 
 					//4.
 					RectangleF ComponentGroupPrefixRect = new RectangleF (405, topY + 3, 90, topX);
-					pg.DrawString (ComponentGroupPrefix.Element(i), drawFont, brush_01, ComponentGroupPrefixRect, drawFormat);
+					pg.DrawString (ComponentGroupPrefix.Element(i), drawFont, whiteBrush, ComponentGroupPrefixRect, drawFormat);
 
 					//5.
 					RectangleF ComponentExcludedRect = new RectangleF (505, topY + 3, 80, topX);
-					pg.DrawString (ComponentExcluded.Element(i), drawFont, brush_01, ComponentExcludedRect, drawFormat);
+					pg.DrawString (ComponentExcluded.Element(i), drawFont, whiteBrush, ComponentExcludedRect, drawFormat);
 
 				}
 				else
 				{
 					float topY, topX;
 
-					topY = (float)y;
-					topX = (float)17 + y;
+					topY = y;
+					topX = 17 + y;
 
 					//1.
 					RectangleF ComponentNameRect = new RectangleF (5, topY + 3, 170, topX);
 					string valid_selection = ComponentName.Element(i);
 					if (string.Compare(ComponentExcluded.Element(i), "Yes") == 0)
 					{
-						pg.DrawString(valid_selection, drawFont, brush_05, ComponentNameRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, grayBrush, ComponentNameRect, drawFormat);
 					}
 					else
 					{
-						pg.DrawString(valid_selection, drawFont, brush_00, ComponentNameRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, blackBrush, ComponentNameRect, drawFormat);
 					}
 
 					//2.
@@ -417,11 +415,11 @@ namespace spiritxml
 					valid_selection = ComponentFileName.Element(i);
 					if (string.Compare(ComponentExcluded.Element(i), "Yes") == 0)
 					{
-						pg.DrawString(valid_selection, drawFont, brush_05, ComponentFileNameRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, grayBrush, ComponentFileNameRect, drawFormat);
 					}
 					else
 					{
-						pg.DrawString(valid_selection, drawFont, brush_00, ComponentFileNameRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, blackBrush, ComponentFileNameRect, drawFormat);
 					}
 
 					//3.
@@ -429,11 +427,11 @@ namespace spiritxml
 					valid_selection = ComponentBaseAddress.Element(i);
 					if (string.Compare(ComponentExcluded.Element(i), "Yes") == 0)
 					{
-						pg.DrawString(valid_selection, drawFont, brush_05, ComponentBaseAddressRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, grayBrush, ComponentBaseAddressRect, drawFormat);
 					}
 					else
 					{
-						pg.DrawString(valid_selection, drawFont, brush_00, ComponentBaseAddressRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, blackBrush, ComponentBaseAddressRect, drawFormat);
 					}
 
 					//4.
@@ -441,11 +439,11 @@ namespace spiritxml
 					valid_selection = ComponentGroupPrefix.Element(i);
 					if (string.Compare(ComponentExcluded.Element(i), "Yes") == 0)
 					{
-						pg.DrawString(valid_selection, drawFont, brush_05, ComponentGroupPrefixRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, grayBrush, ComponentGroupPrefixRect, drawFormat);
 					}
 					else
 					{
-						pg.DrawString(valid_selection, drawFont, brush_00, ComponentGroupPrefixRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, blackBrush, ComponentGroupPrefixRect, drawFormat);
 					}
 
 					//5.
@@ -453,27 +451,27 @@ namespace spiritxml
 					valid_selection = ComponentExcluded.Element(i);
 					if (string.Compare(ComponentExcluded.Element(i), "Yes") == 0)
 					{
-						pg.DrawString(valid_selection, drawFont, brush_05, ComponentExcludedRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, grayBrush, ComponentExcludedRect, drawFormat);
 					}
 					else
 					{
-						pg.DrawString(valid_selection, drawFont, brush_00, ComponentExcludedRect, drawFormat);
+						pg.DrawString(valid_selection, drawFont, blackBrush, ComponentExcludedRect, drawFormat);
 					}
 				}
 
 				// vertical bar lines
 				int y20_2, y20_3;
-				y20_2	= (int)(y + 1);
-				y20_3	= (int)(y + 19);
-				pg.DrawLine( blackPen2,  180, y20_2,  180, y20_3);
-				pg.DrawLine( blackPen2,  300, y20_2,  300, y20_3);
-				pg.DrawLine( blackPen2,  400, y20_2,  400, y20_3);
-				pg.DrawLine( blackPen2,  500, y20_2,  500, y20_3);
+				y20_2	= y + 1;
+				y20_3	= y + 19;
+				pg.DrawLine( grayPen,  180, y20_2,  180, y20_3);
+				pg.DrawLine( grayPen,  300, y20_2,  300, y20_3);
+				pg.DrawLine( grayPen,  400, y20_2,  400, y20_3);
+				pg.DrawLine( grayPen,  500, y20_2,  500, y20_3);
 
 				// border
 				int y19, y17;
-				y19	= (int)(y + 20);
-				y17	= (int)(y);
+				y19	= y + 20;
+				y17	= y;
 
 
 				// left vertical border	
@@ -490,22 +488,22 @@ namespace spiritxml
 				if (i == (ComponentName.element_count - 1))
 				{
 					int yy;
-					yy = (int)y;
+					yy = y;
 					pg.DrawLine( blackPen,  1, yy,  589, yy);
 				}
 				else
 				{
 					int yy;
-					yy = (int)y;
-					pg.DrawLine( blackPen2,  1, yy,  589, yy);
+					yy = y;
+					pg.DrawLine( grayPen,  1, yy,  589, yy);
 				}
 
 			}
 			blackPen.Dispose();
-			blackPen2.Dispose();
-			brush_05.Dispose();
-			brush_00.Dispose();
-			brush_01.Dispose();
+			grayPen.Dispose();
+			grayBrush.Dispose();
+			blackBrush.Dispose();
+			whiteBrush.Dispose();
 			drawFont.Dispose();
 			drawFormat.Dispose();
 			if (pg != null)
@@ -527,8 +525,6 @@ namespace spiritxml
 			}
 			int x,y;
 			int i;
-			int i_temp;
-			int idx_temp;
 			int idx_save;
 
 
@@ -537,27 +533,25 @@ namespace spiritxml
 
 			// ****** DEVICE STUFF
 			
-			i_temp = ComponentName.element_count;
 			// Only ten rows can be hit, matching the scroll range of count - 10.
-			if (i_temp > 10)
+			if (ComponentName.element_count > 10)
 			{
 				i = 10;
 			}
 			else
 			{
-				i = i_temp;
+				i = ComponentName.element_count;
 			}
 			// The hit area starts at y 22, inside the first row's border, so (y - 22) / 20 maps a
 			// click to a visible row; for example y 65 with top_index 4 gives row 6.
 			if ((x >= 1) && (x <= 589) && (y >= 22) && (y <= ((i * 20) + 21)))
 			{
 				idx_save = current_index;
-				idx_temp = top_index;	
-				current_index = ((y - 22)/20) + idx_temp;
+				current_index = ((y - 22)/20) + top_index;
 
 				// The previously selected row is redrawn unselected only if it is still among the
 				// ten visible rows; otherwise it is off screen and needs no drawing.
-				if ((idx_save >= idx_temp) && (idx_save <= (idx_temp + 9)))
+				if ((idx_save >= top_index) && (idx_save <= (top_index + 9)))
 				{
 					repaint(idx_save);
 				}
@@ -568,8 +562,7 @@ namespace spiritxml
 			{
 				idx_save = current_index;
 				current_index = -1;
-				idx_temp = top_index;
-				if ((idx_save >= idx_temp) && (idx_save <= (idx_temp + 9)))
+				if ((idx_save >= top_index) && (idx_save <= (top_index + 9)))
 				{
 					repaint(idx_save);
 				}
